@@ -1,0 +1,609 @@
+using System;
+using System.Configuration;
+using System.Collections;
+using System.Collections.Generic;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using System.Data.SqlClient;
+
+public class Logs_Default : System.Web.UI.Page
+{
+    protected static int s_nLogonEventPageSize = 20;
+    protected static int s_nGuardEventPageSize = 20;
+    protected static int s_nSettingsEventPageSize = 20;
+
+    protected Label LabelPageSize;
+    protected TextBox TextBox_LogonEventPageSize;
+    protected Button Button_ApplyLogonEventPageSize;
+    protected GridView GridView_LogonEventList;
+    protected SqlDataSource SqlDataSource_LogonEventList;
+    protected Button Button_ClearLogonEvent;
+    protected View View0;
+    protected Label Label4;
+    protected TextBox TextBox_UserName;
+    protected Label Label5;
+    protected TextBox TextBox_ComputerName;
+    protected Label Label6;
+    protected TextBox TextBox_StartTime;
+    protected Label Label7;
+    protected TextBox TextBox_StartDate;
+    protected Label Label8;
+    protected TextBox TextBox_EndTime;
+    protected Label Label9;
+    protected TextBox TextBox_EndDate;
+    protected Label Label10;
+    protected CheckBox CheckBox_Fsf;
+    protected Button Button_ClearFsfEvent;
+    protected CheckBox CheckBox_Nf;
+    protected Button Button_ClearNfEvent;
+    protected CheckBox CheckBox_Prn;
+    protected Button Button_ClearPrnEvent;
+    protected Button Button_UpdateEvent;
+    protected TextBox TextBox_DataEventList;
+    protected View View1;
+    protected TextBox TextBox_DfEventList;
+    protected Button Button_ClearDfEvent;
+    protected View View2;
+    protected Label Label1;
+    protected TextBox TextBox_GuardEventPageSize;
+    protected Button Button_AplyGuardEventPageSize;
+    protected GridView GridView_AgentGuardEventList;
+    protected SqlDataSource SqlDataSource_AgentGuardEventList;
+    protected Button Button_ClearGuardEvent;
+    protected View View3;
+    protected Label Label3;
+    protected TextBox TextBox_SettingsEventPageSize;
+    protected Button Button_ApplySettingsEventPageSize;
+    protected GridView GridView_SettingsEventList;
+    protected SqlDataSource SqlDataSource_SettingsEventList;
+    protected Button Button_ClearSettingsEvent;
+    protected View View4;
+    protected Label Label2;
+    protected View View5;
+    protected MultiView MultiView1;
+    protected SqlDataSource SqlDataSource_LevelList;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        Label breadcrumb = (Label)Master.FindControl("Breadcrumb");
+
+        if ((Session["AdminID"] == null) || (Session["AccessRightList"] == null))
+        {
+            Session["RequestPage"] = "Logs/Default.aspx";
+
+            Response.Redirect("../Default.aspx");
+        }
+
+        SqlDataSource_LogonEventList.SelectCommand =
+        "SELECT EventTime, CompName, UserName, " +
+        "SK_EventMessages_1.EventMessage" + Session["Language"].ToString() + " AS Event " +
+        "FROM SK_GinaEventList INNER JOIN " +
+        "SK_EventMessages SK_EventMessages_1 ON SK_EventMessages_1.EventID = SK_GinaEventList.EventID " +
+        "WHERE (SK_GinaEventList.EventID > 6000) AND (SK_GinaEventList.EventID < 7000) " +
+        "ORDER BY EventTime DESC";
+
+        SqlDataSource_AgentGuardEventList.SelectCommand =
+        "SELECT EventTime, CompName, ProcName, ObjName " +
+        "FROM SK_ShEventList " +
+        "WHERE (EventID > 3000) AND (EventID < 4000) AND (EventID != 3006) AND (EventID != 3007) " +
+        "ORDER BY EventTime DESC";
+
+        SqlDataSource_SettingsEventList.SelectCommand =
+        "SELECT EventTime, ObjName, ObjType, PropName, OldVal, NewVal, Admin " +
+        "FROM SK_SettingsEventList " +
+        "ORDER BY EventTime DESC";
+
+        MultiView1.ActiveViewIndex = System.Convert.ToInt32(Request["view"]);
+
+        if ((MultiView1.ActiveViewIndex == 3) &&
+           (Tools.CheckAccessRight(3, (ArrayList)Session["AccessRightList"])))
+        {
+            Button_ClearGuardEvent.Enabled = Tools.CheckAccessRight(6, (ArrayList)Session["AccessRightList"]);
+            breadcrumb.Text = String.Format(Resources.StrResources.BreadcrumbLogsAgentGuard, Session["AdminName"]);
+        }
+
+        else if ((MultiView1.ActiveViewIndex == 4) &&
+            (Tools.CheckAccessRight(2, (ArrayList)Session["AccessRightList"])))
+        {
+            Button_ClearSettingsEvent.Enabled = Tools.CheckAccessRight(5, (ArrayList)Session["AccessRightList"]);
+            breadcrumb.Text = String.Format(Resources.StrResources.BreadcrumbLogsChangeSettings, Session["AdminName"]);
+        }
+
+        else if ((MultiView1.ActiveViewIndex < 3) &&
+            (Tools.CheckAccessRight(1, (ArrayList)Session["AccessRightList"])))
+        {
+            if (Tools.CheckAccessRight(4, (ArrayList)Session["AccessRightList"]))
+                Button_ClearFsfEvent.Enabled = Button_ClearNfEvent.Enabled = Button_ClearPrnEvent.Enabled = Button_ClearDfEvent.Enabled = true;
+            else
+                Button_ClearFsfEvent.Enabled = Button_ClearNfEvent.Enabled = Button_ClearPrnEvent.Enabled = Button_ClearDfEvent.Enabled = false;
+
+            if (MultiView1.ActiveViewIndex == 0)
+            {
+                breadcrumb.Text = String.Format(Resources.StrResources.BreadcrumbLogsLogonLogoff, Session["AdminName"]);
+            }
+            else if (MultiView1.ActiveViewIndex == 1)
+            {
+                breadcrumb.Text = String.Format(Resources.StrResources.BreadcrumbLogsDataAccess, Session["AdminName"]);
+                FillDataEventList();
+            }
+            else if (MultiView1.ActiveViewIndex == 2)
+            {
+                breadcrumb.Text = String.Format(Resources.StrResources.BreadcrumbLogsDeviceAccess, Session["AdminName"]);
+                FillDfEvent();
+            }
+        }
+        else
+            MultiView1.ActiveViewIndex = 5; // no access
+
+        GridView_LogonEventList.PageSize = s_nLogonEventPageSize;
+        GridView_AgentGuardEventList.PageSize = s_nGuardEventPageSize;
+        GridView_SettingsEventList.PageSize = s_nSettingsEventPageSize;
+    }
+
+    protected void CreateConditionString(ref string condition)
+    {
+        if (TextBox_StartDate.Text.Length > 0)
+        {
+            condition = " AND (EventTime >= @EventStartTime)";
+        }
+
+        if (TextBox_EndDate.Text.Length > 0)
+        {
+            condition = condition + " AND (EventTime <= @EventEndTime)";
+        }
+
+        if (TextBox_UserName.Text.Length > 0)
+        {
+            condition = condition + " AND (UserName = @UserName)";
+        }
+
+        if (TextBox_ComputerName.Text.Length > 0)
+        {
+            condition = condition + " AND (CompName LIKE @CompName + '(%)')";
+        }
+    }
+
+    protected void AddConditionParams(ref SqlCommand cmd)
+    {
+        if (TextBox_StartDate.Text.Length > 0)
+        {
+            cmd.Parameters.AddWithValue("@EventStartTime", TextBox_StartDate.Text + " " + TextBox_StartTime.Text);
+        }
+
+        if (TextBox_EndDate.Text.Length > 0)
+        {
+            cmd.Parameters.AddWithValue("@EventEndTime", TextBox_EndDate.Text + " " + TextBox_EndTime.Text);
+        }
+
+        if (TextBox_UserName.Text.Length > 0)
+        {
+            cmd.Parameters.AddWithValue("@UserName", TextBox_UserName.Text);
+        }
+
+        if (TextBox_ComputerName.Text.Length > 0)
+        {
+            cmd.Parameters.AddWithValue("@CompName", TextBox_ComputerName.Text);
+        }
+    }
+
+    protected void FillDataEventList()
+    {
+        int timecount = 1;
+        string condition = "";
+        SortedList<string, string> slist = new SortedList<string, string>();
+        
+        CreateConditionString(ref condition);
+
+        if (CheckBox_Fsf.Checked)
+        {
+            GetFsfEvent(condition, ref timecount, ref slist);
+            GetShDataEvent(condition, ref timecount, ref slist);
+        }
+        if (CheckBox_Nf.Checked)
+        {
+            GetNfEvent(condition, ref timecount, ref slist);
+        }
+        if (CheckBox_Prn.Checked)
+        {
+            GetPrinterEvent(condition, ref timecount, ref slist);
+        }
+
+        TextBox_DataEventList.Text = "";
+        foreach (KeyValuePair<string, string> kvPair in slist)
+        {
+            TextBox_DataEventList.Text += kvPair.Key + Environment.NewLine + kvPair.Value + "\n\n";
+        }
+
+    }
+
+    protected void Button_UpdateEvent_Click(object sender, EventArgs e)
+    {
+    }
+
+    protected void Button_ClearLogonEvent_Click(object sender, EventArgs e)
+    {
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_GinaEventList WHERE (EventID > 6000) AND (EventID < 7000)"));
+        GridView_LogonEventList.DataBind();
+    }
+
+    protected void Button_ClearFsfEvent_Click(object sender, EventArgs e)
+    {
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_FsfEventList WHERE (EventID > 1000) AND (EventID < 2000)"));
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_ShEventList WHERE (EventID = 3006) OR (EventID = 3007)"));
+        TextBox_DataEventList.Text = "";
+    }
+
+    protected void Button_ClearNfEvent_Click(object sender, EventArgs e)
+    {
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_NfEventList WHERE (EventID > 2000) AND (EventID < 3000)"));
+        TextBox_DataEventList.Text = "";
+    }
+
+    protected void Button_ClearPrnEvent_Click(object sender, EventArgs e)
+    {
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_PrnEventList WHERE (EventID > 5000) AND (EventID < 6000)"));
+        TextBox_DataEventList.Text = "";
+    }
+
+    protected void Button_ClearDfEvent_Click(object sender, EventArgs e)
+    {
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_DfEventList WHERE (EventID > 4000) AND (EventID < 5000)"));
+        TextBox_DfEventList.Text = "";
+    }
+
+    protected void Button_ClearGuardEvent_Click(object sender, EventArgs e)
+    {
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_ShEventList WHERE (EventID > 3000) AND (EventID < 4000) AND (EventID != 3006) AND (EventID != 3007)"));
+        GridView_AgentGuardEventList.DataBind();
+    }
+
+    protected void Button_ClearSettingsEvent_Click(object sender, EventArgs e)
+    {
+        Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_SettingsEventList"));
+        GridView_SettingsEventList.DataBind();
+    }
+
+    protected void AddKvpToSortedList(string time, string logentry, ref int timecount, ref SortedList<string, string> slist)
+    {
+        string tempStr = "";
+
+        while (true)
+        {
+            try
+            {
+                slist.Add(time + tempStr, logentry);
+            }
+            catch (ArgumentException)
+            {
+                tempStr = " (" + System.Convert.ToString(timecount++) + ")";
+                continue;
+            }
+            break;
+        }
+
+    }
+
+    protected void GetFsfEvent(string condition, ref int timecount, ref SortedList<string, string> slist)
+    {
+        string connectionStr = ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString;
+        string selectCommand =
+            "SELECT CONVERT(CHAR (20), EventTime, 113) AS Time, CompName, AgentMode, UserName, ProcName, ResName, SK_FsfEventList.EventID, " +
+            "SK_LevelList_1.LevelName" + Session["Language"].ToString() + " AS Fsl, " +
+            "SK_EventMessages_1.EventMessage" + Session["Language"].ToString() + " as EventMessage " +
+            "FROM SK_FsfEventList " +
+            "INNER JOIN SK_LevelList SK_LevelList_1 " +
+            "ON SK_LevelList_1.LevelID = SK_FsfEventList.FslID " +
+            "INNER JOIN SK_EventMessages SK_EventMessages_1 " +
+            "ON SK_EventMessages_1.EventID = SK_FsfEventList.EventID " +
+            "WHERE (SK_FsfEventList.EventID > 1000) AND (SK_FsfEventList.EventID < 2000) " +
+            condition + " ORDER BY EventTime DESC";
+
+        SqlDataReader sqlreader = null;
+        SqlCommand cmd = new SqlCommand(selectCommand);
+        cmd.Connection = new SqlConnection(connectionStr);
+        cmd.Connection.Open();
+
+        AddConditionParams(ref cmd);
+
+        sqlreader = cmd.ExecuteReader();
+
+        while (sqlreader.Read())
+        {
+            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+            string s1, s2;
+            s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+            s2 = System.Convert.ToString(sqlreader["ResName"]);
+            string fslName = System.Convert.ToString(sqlreader["Fsl"]);
+            string localtime = System.Convert.ToString(sqlreader["Time"]);
+            string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+            sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+            sTemp += sqlreader["ProcName"] + Environment.NewLine;
+
+            switch (eventId)
+            {
+                case 1001:
+                case 1002:
+                case 1003:
+                case 1006:
+                case 1007:
+                case 1008:
+                case 1009:
+                case 1010:
+                case 1011:
+                case 1012:
+                case 1013:
+                case 1014:
+                case 1015:
+                case 1016:
+                case 1017:
+                case 1018:
+                    sTemp += String.Format(s1, s2, fslName) + Environment.NewLine;
+                    break;
+
+                case 1004:
+                case 1005:
+                default:
+                    sTemp += "Error !!! Message not found !!!";
+                    break;
+            }
+            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+        }
+
+        sqlreader.Close();
+        cmd.Connection.Close();
+    }
+
+    protected void GetShDataEvent(string condition, ref int timecount, ref SortedList<string, string> slist)
+    {
+        string connectionStr = ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString;
+        string selectCommand =
+            "SELECT CONVERT(CHAR (20), EventTime, 113) AS Time, CompName, ProcName, SK_ShEventList.EventID, " +
+            "SK_EventMessages_1.EventMessage" + Session["Language"].ToString() + " as EventMessage " +
+            "FROM SK_ShEventList " +
+            "INNER JOIN SK_EventMessages SK_EventMessages_1 " +
+            "ON SK_EventMessages_1.EventID = SK_ShEventList.EventID " +
+            "WHERE (SK_ShEventList.EventID > 3005) AND (SK_ShEventList.EventID < 3009) " +
+            condition + " ORDER BY EventTime DESC";
+
+        SqlDataReader sqlreader = null;
+        SqlCommand cmd = new SqlCommand(selectCommand);
+        cmd.Connection = new SqlConnection(connectionStr);
+        cmd.Connection.Open();
+
+        AddConditionParams(ref cmd);
+
+        sqlreader = cmd.ExecuteReader();
+
+        while (sqlreader.Read())
+        {
+            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+            string localtime = System.Convert.ToString(sqlreader["Time"]);
+            string procName = System.Convert.ToString(sqlreader["ProcName"]);
+            string sTemp = String.Format(Resources.StrResources.ComputerName, sqlreader["CompName"], Environment.NewLine);
+
+            switch (eventId)
+            {
+                case 3006:
+                case 3007:
+                case 3008:
+                    sTemp += String.Format(s1, procName) + Environment.NewLine;
+                    break;
+
+                default:
+                    sTemp += "Error !!! Message not found !!!";
+                    break;
+            }
+            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+        }
+
+        sqlreader.Close();
+        cmd.Connection.Close();
+    }
+    
+    protected void GetNfEvent(string condition, ref int timecount, ref SortedList<string, string> slist)
+    {
+        string connectionStr = ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString;
+        string selectCommand =
+            "SELECT CONVERT(CHAR (20), EventTime, 113) AS Time, CompName, AgentMode, UserName, ProcName, DstAddr, DstPort, SK_NfEventList.EventID, " +
+            "SK_LevelList_2.LevelName" + Session["Language"].ToString() + " as ToLevel, " +
+            "SK_EventMessages_1.EventMessage" + Session["Language"].ToString() + " as EventMessage " +
+            "FROM SK_NfEventList " +
+            "INNER JOIN SK_LevelList SK_LevelList_2 " +
+            "ON SK_LevelList_2.LevelID = SK_NfEventList.ToLevelID " +
+            "INNER JOIN SK_EventMessages SK_EventMessages_1 " +
+            "ON SK_EventMessages_1.EventID = SK_NfEventList.EventID " +
+            "WHERE (SK_NfEventList.EventID > 2000) AND (SK_NfEventList.EventID < 3000) " +
+            condition + " ORDER BY EventTime DESC";
+
+        SqlDataReader sqlreader = null;
+        SqlCommand cmd = new SqlCommand(selectCommand);
+        cmd.Connection = new SqlConnection(connectionStr);
+        cmd.Connection.Open();
+
+        AddConditionParams(ref cmd);
+
+        sqlreader = cmd.ExecuteReader();
+
+        while (sqlreader.Read())
+        {
+            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+            string s2 = System.Convert.ToString(sqlreader["DstAddr"]);
+            string s3 = System.Convert.ToString(sqlreader["DstPort"]);
+            string toLevelName = System.Convert.ToString(sqlreader["ToLevel"]);
+            string localtime = System.Convert.ToString(sqlreader["Time"]);
+            string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+            sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+            sTemp += sqlreader["ProcName"] + Environment.NewLine;
+
+            switch (eventId)
+            {
+                case 2001:
+                case 2004:
+                case 2005:
+                    sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
+                    break;
+
+                case 2003:
+                    sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
+                    break;
+
+                default:
+                    sTemp += "Error !!! Message not found !!!";
+                    break;
+            }
+            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+        }
+
+        sqlreader.Close();
+        cmd.Connection.Close();
+    }
+    
+    protected void GetPrinterEvent(string condition, ref int timecount, ref SortedList<string, string> slist)
+    {
+        string connectionStr = ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString;
+        string selectCommand =
+            "SELECT CONVERT(CHAR (20), EventTime, 113) AS Time, CompName, AgentMode, ProcName, UserName, DocName, SK_PrnEventList.EventID, " +
+            "SK_LevelList_1.LevelName" + Session["Language"].ToString() + " as Level, " +
+            "SK_EventMessages_1.EventMessage" + Session["Language"].ToString() + " as EventMessage " +
+            "FROM SK_PrnEventList " +
+            "INNER JOIN SK_LevelList SK_LevelList_1 " +
+            "ON SK_LevelList_1.LevelID = SK_PrnEventList.LevelID " +
+            "INNER JOIN SK_EventMessages SK_EventMessages_1 " +
+            "ON SK_EventMessages_1.EventID = SK_PrnEventList.EventID " +
+            "WHERE (SK_PrnEventList.EventID > 5000) AND (SK_PrnEventList.EventID < 6000) " +
+            condition + " ORDER BY EventTime DESC";
+
+        SqlDataReader sqlreader = null;
+        SqlCommand cmd = new SqlCommand(selectCommand);
+        cmd.Connection = new SqlConnection(connectionStr);
+        cmd.Connection.Open();
+
+
+        AddConditionParams(ref cmd);
+
+        sqlreader = cmd.ExecuteReader();
+
+        while (sqlreader.Read())
+        {
+            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+            string s2 = System.Convert.ToString(sqlreader["DocName"]);
+            string levelName = System.Convert.ToString(sqlreader["Level"]);
+            string localtime = System.Convert.ToString(sqlreader["Time"]);
+            string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+            sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+            sTemp += sqlreader["ProcName"] + Environment.NewLine;
+
+            switch (eventId)
+            {
+                case 5001:
+                    sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
+                    break;
+
+                case 5002:
+                    sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
+                    break;
+
+                default:
+                    sTemp += "Error !!! Message not found !!!";
+                    break;
+            }
+            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+        }
+
+        sqlreader.Close();
+        cmd.Connection.Close();
+    }
+
+    protected void FillDfEvent()
+    {
+        string connectionStr = ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString;
+        string selectCommand =
+            "SELECT CONVERT(CHAR (20), EventTime, 113) AS Time, CompName, AgentMode, UserName, ProcName, SK_DfEventList.EventID, " +
+            "SK_LevelList_1.LevelName" + Session["Language"].ToString() + " AS Level, " +
+            "SK_EventMessages_1.EventMessage" + Session["Language"].ToString() + " as EventMessage " +
+            "FROM SK_DfEventList " +
+            "INNER JOIN SK_LevelList SK_LevelList_1 " +
+            "ON SK_LevelList_1.LevelID = SK_DfEventList.LevelID " +
+            "INNER JOIN SK_EventMessages SK_EventMessages_1 " +
+            "ON SK_EventMessages_1.EventID = SK_DfEventList.EventID " +
+            "WHERE (SK_DfEventList.EventID > 4000) AND (SK_DfEventList.EventID < 5000) " +
+            "ORDER BY EventTime DESC";
+
+        TextBox_DfEventList.Text = "";
+
+        SqlDataReader sqlreader;
+
+        SqlCommand SqlCmd = new SqlCommand(selectCommand);
+        SqlCmd.Connection = new SqlConnection(connectionStr);
+        SqlCmd.Connection.Open();
+        sqlreader = SqlCmd.ExecuteReader();
+
+
+
+        while (sqlreader.Read())
+        {
+            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+            string levelName = System.Convert.ToString(sqlreader["Level"]);
+            string text = sqlreader["Time"] + Environment.NewLine;
+            text += String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+            text += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+            text += sqlreader["ProcName"] + Environment.NewLine;
+
+            switch (eventId)
+            {
+                case 4001:
+                    text += String.Format(s1, levelName) + Environment.NewLine;
+                    break;
+
+                default:
+                    text += "Error !!! Message not found !!!";
+                    break;
+            }
+            TextBox_DfEventList.Text += text + Environment.NewLine;
+        }
+
+        sqlreader.Close();
+        SqlCmd.Connection.Close();
+    }
+    protected void Button_ApplyLogonEventPageSize_Click(object sender, EventArgs e)
+    {
+        int PageSize = System.Convert.ToInt32(TextBox_LogonEventPageSize.Text);
+        if (PageSize > 0)
+        {
+            s_nLogonEventPageSize = PageSize;
+            GridView_LogonEventList.PageSize = s_nLogonEventPageSize;
+            GridView_LogonEventList.DataBind();
+        }
+    }
+
+    protected void Button_ApplyGuardEventPageSize_Click(object sender, EventArgs e)
+    {
+        int PageSize = System.Convert.ToInt32(TextBox_GuardEventPageSize.Text);
+        if (PageSize > 0)
+        {
+            s_nGuardEventPageSize = PageSize;
+            GridView_AgentGuardEventList.PageSize = s_nGuardEventPageSize;
+            GridView_AgentGuardEventList.DataBind();
+        }
+    }
+
+    protected void Button_ApplySettingsEventPageSize_Click(object sender, EventArgs e)
+    {
+        int PageSize = System.Convert.ToInt32(TextBox_SettingsEventPageSize.Text);
+        if (PageSize > 0)
+        {
+            s_nSettingsEventPageSize = PageSize;
+            GridView_SettingsEventList.PageSize = s_nSettingsEventPageSize;
+            GridView_SettingsEventList.DataBind();
+        }
+    }
+
+}
