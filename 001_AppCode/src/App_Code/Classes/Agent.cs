@@ -8,7 +8,6 @@ using System.Threading;
 using System.Net;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using SkUtils;
 
 /// <summary>
 /// Класс, содержащий методы, необходимые для работы с агентом SecrecyKeeper

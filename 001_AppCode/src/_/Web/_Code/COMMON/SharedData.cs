@@ -6,7 +6,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using System.Text;
-using DBAccess;
 using System.Web.Configuration;
 
 /// <summary>

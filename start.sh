@@ -1,0 +1,60 @@
+#!/bin/bash
+# Starts the SecrecyKeeper web console on this machine: the stand-ins in stubs/, the Mono FastCGI
+# server with the site and nginx in front of it, all on 127.0.0.1. Ctrl-C (or SIGTERM) stops them all.
+# Settings (environment): SK_HTTP_PORT (8080), SK_FCGI_PORT (9000), SK_SQL_PORT (14330), SK_RUN (./run).
+set -e
+ROOT="$(cd "$(dirname "$0")" && pwd)"
+HTTP_PORT="${SK_HTTP_PORT:-8080}"
+FCGI_PORT="${SK_FCGI_PORT:-9000}"
+SQL_PORT="${SK_SQL_PORT:-14330}"
+RUN="${SK_RUN:-$ROOT/run}"
+
+[ -f "$ROOT/site/bin/SecrecyKeeper.dll" ] || dotnet build "$ROOT/SecrecyKeeper.csproj" -nologo -v q >&2
+
+rm -rf "$RUN"; mkdir -p "$RUN/tmp"
+cp -r "$ROOT/site" "$RUN/site"
+sed -i "s/127\.0\.0\.1,[0-9]*;/127.0.0.1,$SQL_PORT;/" "$RUN/site/Web.config"
+
+trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
+trap 'exit 0' INT TERM
+
+MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$RUN/site" /socket=tcp:127.0.0.1:$FCGI_PORT \
+    > "$RUN/mono.log" 2>&1 &
+
+USER_LINE=""; [ "$(id -u)" = 0 ] && USER_LINE="user root;"
+cat > "$RUN/nginx.conf" <<CONF
+$USER_LINE
+worker_processes 1;
+daemon off;
+pid $RUN/nginx.pid;
+error_log $RUN/nginx-error.log;
+events { worker_connections 64; }
+http {
+    access_log off;
+    client_body_temp_path $RUN/tmp/body;
+    fastcgi_temp_path $RUN/tmp/fastcgi;
+    proxy_temp_path $RUN/tmp/proxy;
+    uwsgi_temp_path $RUN/tmp/uwsgi;
+    scgi_temp_path $RUN/tmp/scgi;
+    include /etc/nginx/mime.types;
+    server {
+        listen 127.0.0.1:$HTTP_PORT;
+        root $RUN/site;
+        index Default.aspx;
+        location / {
+            fastcgi_pass 127.0.0.1:$FCGI_PORT;
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_param PATH_INFO "";
+        }
+    }
+}
+CONF
+nginx -c "$RUN/nginx.conf" -p "$RUN" &
+
+for i in $(seq 1 100); do
+    curl -s -o /dev/null "http://127.0.0.1:$HTTP_PORT/StyleSheet.css" && break
+    sleep 0.3
+done
+echo "SecrecyKeeper console: http://127.0.0.1:$HTTP_PORT/Default.aspx"
+wait
