@@ -10,6 +10,7 @@ SQL_PORT="${SK_SQL_PORT:-14330}"
 RUN="${SK_RUN:-$ROOT/run}"
 
 [ -f "$ROOT/site/bin/SecrecyKeeper.dll" ] || dotnet build "$ROOT/SecrecyKeeper.csproj" -nologo -v q >&2
+[ -f "$ROOT/stubs/bin/sqlserver/SqlServerStandIn.dll" ] || dotnet build "$ROOT/stubs/sqlserver" -nologo -v q -o "$ROOT/stubs/bin/sqlserver" >&2
 
 rm -rf "$RUN"; mkdir -p "$RUN/tmp"
 cp -r "$ROOT/site" "$RUN/site"
@@ -17,6 +18,14 @@ sed -i "s/127\.0\.0\.1,[0-9]*;/127.0.0.1,$SQL_PORT;/" "$RUN/site/Web.config"
 
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT
 trap 'exit 0' INT TERM
+
+# the database: SQL Server stand-in on a fresh database made from the schema script
+dotnet "$ROOT/stubs/bin/sqlserver/SqlServerStandIn.dll" --port "$SQL_PORT" --db "$RUN/sk.db" \
+    --schema "$RUN/site/App_Data/schema.sql" > "$RUN/sqlserver.log" 2>&1 &
+until grep -q listening "$RUN/sqlserver.log"; do
+    kill -0 $! 2>/dev/null || { cat "$RUN/sqlserver.log" >&2; exit 1; }
+    sleep 0.2
+done
 
 MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$RUN/site" /socket=tcp:127.0.0.1:$FCGI_PORT \
     > "$RUN/mono.log" 2>&1 &
