@@ -1,12 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Web;
 using Xunit;
 
 namespace SkConsole.Tests
@@ -15,7 +16,10 @@ namespace SkConsole.Tests
     public class Site : IDisposable
     {
         public static readonly string Root = FindRoot();
-        public readonly int HttpPort = FreePort(), SqlPort = FreePort();
+        public readonly int HttpPort = FreePort();
+        /// <summary>The database port: test.sh chooses it and writes it in the tests' config, where the console's own classes read it.</summary>
+        public readonly int SqlPort = int.Parse(new SqlConnectionStringBuilder(
+            ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString).DataSource.Split(',')[1]);
         public readonly string RunDir;
         private readonly Process process;
 
@@ -37,6 +41,35 @@ namespace SkConsole.Tests
             while ((line = process.StandardOutput.ReadLine()) != null && !line.Contains("http://")) { }
             if (line == null) throw new Exception("start.sh ended without serving the site");
             new Browser(this).Get("/Default.aspx"); // the first request compiles the site
+            // the console's own classes, called in this process, reach the same database
+        }
+
+        public string ConnectionString
+        {
+            get { return "Data Source=127.0.0.1," + SqlPort + ";Initial Catalog=sk;User ID=sk;Password=sk;Encrypt=false"; }
+        }
+
+        /// <summary>Runs a statement on the database; returns the first column of the first row.</summary>
+        public object Sql(string sql, params object[] nameValues)
+        {
+            using (var conn = new SqlConnection(ConnectionString))
+            using (var cmd = new SqlCommand(sql, conn))
+            {
+                for (int i = 0; i < nameValues.Length; i += 2) cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        public int Count(string sql, params object[] nameValues) { return Convert.ToInt32(Sql(sql, nameValues)); }
+
+        /// <summary>A browser logged in as the first administrator (empty password).</summary>
+        public Browser LoggedIn()
+        {
+            var browser = new Browser(this);
+            browser.Get("/Default.aspx");
+            browser.Click("ButtonLogin", "TextBoxUserName", "admin", "TextBoxPassword", "");
+            return browser;
         }
 
         public string Url(string path) { return "http://127.0.0.1:" + HttpPort + path; }
@@ -89,8 +122,8 @@ namespace SkConsole.Tests
             }
             var body = new StringBuilder();
             foreach (var field in fields)
-                body.Append(body.Length > 0 ? "&" : "").Append(HttpUtility.UrlEncode(field.Key)).Append('=').Append(HttpUtility.UrlEncode(field.Value));
-            string action = HttpUtility.HtmlDecode(Regex.Match(Page, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
+                body.Append(body.Length > 0 ? "&" : "").Append(WebUtility.UrlEncode(field.Key)).Append('=').Append(WebUtility.UrlEncode(field.Value));
+            string action = WebUtility.HtmlDecode(Regex.Match(Page, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
             string dir = Path.Substring(0, Path.LastIndexOf('/') + 1);
             return Send(action.StartsWith("/") ? action : dir + action.TrimStart('.', '/'), body.ToString());
         }
@@ -111,7 +144,7 @@ namespace SkConsole.Tests
 
         public string FieldName(string name)
         {
-            if (name.StartsWith("__")) return name;
+            if (name.StartsWith("__") || Page.Contains("name=\"" + name + "\"")) return name;
             var m = Regex.Match(Page, "name=\"([^\"]*\\$" + Regex.Escape(name) + ")\"");
             if (!m.Success) throw new Exception("no field " + name + " on " + Path + ":\n" + Page);
             return m.Groups[1].Value;
@@ -125,16 +158,16 @@ namespace SkConsole.Tests
                 string tag = m.Value, type = Attr(tag, "type"), name = Attr(tag, "name");
                 if (name == null || type == "submit" || type == "image" || type == "button") continue;
                 if ((type == "checkbox" || type == "radio") && !tag.Contains("checked=\"checked\"")) continue;
-                fields[name] = HttpUtility.HtmlDecode(Attr(tag, "value") ?? (type == "checkbox" ? "on" : ""));
+                fields[name] = WebUtility.HtmlDecode(Attr(tag, "value") ?? (type == "checkbox" ? "on" : ""));
             }
             foreach (Match m in Regex.Matches(Page, "<select [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
             {
                 var option = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
                 if (!option.Success) option = Regex.Match(m.Groups[2].Value, "<option[^>]*value=\"([^\"]*)\"");
-                if (option.Success) fields[m.Groups[1].Value] = HttpUtility.HtmlDecode(option.Groups[1].Value);
+                if (option.Success) fields[m.Groups[1].Value] = WebUtility.HtmlDecode(option.Groups[1].Value);
             }
             foreach (Match m in Regex.Matches(Page, "<textarea [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
-                fields[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
+                fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
             return fields;
         }
 
