@@ -135,11 +135,24 @@ namespace SkConsole.Tests
             return Post(list.ToArray());
         }
 
-        /// <summary>Raises a postback event, as a link calling __doPostBack does.</summary>
+        /// <summary>Raises a postback event, as a button or link calling __doPostBack does (target: the end of its name).</summary>
         public string PostBack(string target, string argument, params string[] nameValues)
         {
-            var list = new List<string>(nameValues) { "__EVENTTARGET", target, "__EVENTARGUMENT", argument };
+            var m = Regex.Match(Page, "__doPostBack\\(&#39;([^&]*" + Regex.Escape(target) + ")&#39;");
+            var list = new List<string>(nameValues) { "__EVENTTARGET", m.Success ? m.Groups[1].Value : target, "__EVENTARGUMENT", argument };
             return Post(list.ToArray());
+        }
+
+        /// <summary>The full name of a field inside a grid's row (the edited row's text box, for instance).</summary>
+        public string GridField(string name)
+        {
+            return Regex.Match(Page, "name=\"([^\"]*\\$GridView[^\"]*\\$" + Regex.Escape(name) + ")\"").Groups[1].Value;
+        }
+
+        /// <summary>The name of the input button showing this text (in a grid's edited row, for instance).</summary>
+        public string ButtonNamed(string text)
+        {
+            return Regex.Match(Page, "name=\"([^\"]*)\" value=\"" + Regex.Escape(text) + "\"").Groups[1].Value;
         }
 
         public string FieldName(string name)

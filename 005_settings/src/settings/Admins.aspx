@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Site.master" AutoEventWireup="true" CodeFile="Admins.aspx.cs" Inherits="Settings_Admins" Culture="auto" UICulture="auto" %>
+<%@ Page Language="C#" MasterPageFile="~/Site.master" AutoEventWireup="true" CodeBehind="Admins.aspx.cs" Inherits="Settings_Admins" Culture="auto" UICulture="auto" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="MainContent" runat="server">
     <br />
     <br />

@@ -189,7 +189,7 @@ public class Settings_Admins : System.Web.UI.Page, System.Web.SessionState.IRequ
             byte[] salt = Tools.GenerateRandom(6); // 48 bits = 6 bytes            
             byte[] hash = Tools.HashPassword(salt, TextBox_Password1.Text);
 
-            LabelStatus.Text = Resources.StrResources.UserAdded;
+            LabelStatus.Text = String.Format(Resources.StrResources.UserAdded, TextBox_AdminName.Text);
 
             SqlCommand usercommand = new SqlCommand("INSERT INTO SK_AdminList (AdminName, AdminPasswdSalt, AdminPasswdHash) VALUES(@name, @salt, @hash)");
             usercommand.Parameters.AddWithValue("@name", TextBox_AdminName.Text);

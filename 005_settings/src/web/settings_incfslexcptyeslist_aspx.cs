@@ -11,8 +11,6 @@ namespace ASP {
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
     using System.Web.UI.WebControls.WebParts;
-    using System.Web.UI.WebControls.DataVisualization;
-    using System.Web.UI.WebControls.DataVisualization.Charting;
     using System.Data.SqlClient;
     using System.Globalization;
     using System.Resources;

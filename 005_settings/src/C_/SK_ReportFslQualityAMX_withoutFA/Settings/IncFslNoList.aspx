@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Site.master" AutoEventWireup="true" CodeFile="IncFslNoList.aspx.cs" Inherits="Settings_IncFslNoList" Culture="auto" UICulture="auto" %>
+<%@ Page Language="C#" MasterPageFile="~/Site.master" AutoEventWireup="true" CodeBehind="IncFslNoList.aspx.cs" Inherits="Settings_IncFslNoList" Culture="auto" UICulture="auto" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="MainContent" runat="Server">
     <asp:Label ID="Label4" runat="server" Text="<%$ Resources:StrResources, LabelSubStringNo %>"></asp:Label>
