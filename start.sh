@@ -1,13 +1,16 @@
 #!/bin/bash
 # Starts the SecrecyKeeper web console on this machine: the stand-ins in stubs/, the Mono FastCGI
 # server with the site and nginx in front of it, all on 127.0.0.1. Ctrl-C (or SIGTERM) stops them all.
-# Settings (environment): SK_HTTP_PORT (8080), SK_FCGI_PORT (9000), SK_SQL_PORT (14330), SK_RUN (./run).
+# Settings (environment): SK_HTTP_PORT (8080), SK_FCGI_PORT (9000), SK_SQL_PORT (14330), SK_RUN (./run),
+# SK_DIRECTORY (the directory data file).
 set -e
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 HTTP_PORT="${SK_HTTP_PORT:-8080}"
 FCGI_PORT="${SK_FCGI_PORT:-9000}"
 SQL_PORT="${SK_SQL_PORT:-14330}"
 RUN="${SK_RUN:-$ROOT/run}"
+# the directory (Active Directory stand-in's data file)
+export SK_DIRECTORY="${SK_DIRECTORY:-$ROOT/stubs/System.DirectoryServices/directory.ldif}"
 
 [ -f "$ROOT/site/bin/SecrecyKeeper.dll" ] || dotnet build "$ROOT/SecrecyKeeper.csproj" -nologo -v q >&2
 [ -f "$ROOT/stubs/bin/sqlserver/SqlServerStandIn.dll" ] || dotnet build "$ROOT/stubs/sqlserver" -nologo -v q -o "$ROOT/stubs/bin/sqlserver" >&2

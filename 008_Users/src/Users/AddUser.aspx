@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/Site.master" AutoEventWireup="true" CodeFile="AddUser.aspx.cs" Inherits="Users_AddUser" Culture="auto" UICulture="auto" %>
+<%@ Page Language="C#" MasterPageFile="~/Site.master" AutoEventWireup="true" CodeBehind="AddUser.aspx.cs" Inherits="Users_AddUser" Culture="auto" UICulture="auto" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="MainContent" runat="server">
     <asp:Label ID="Label3" runat="server" Text="<%$ Resources:StrResources, ManualAdd %>"></asp:Label>
     <br />

@@ -13,7 +13,7 @@ public partial class UTmpl_Default : System.Web.UI.Page
         Label lblBreadCrumb = (Label)Master.FindControl("Breadcrumb");
         if (Session["AdminID"] == null || Session["AccessRightList"] == null)
         {
-            Session["RequestPage"] = "Users/UTmpl.aspx";
+            Session["RequestPage"] = "Users/UTmplList.aspx";
             Response.Redirect("../Default.aspx");
         }
         else
