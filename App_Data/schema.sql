@@ -76,6 +76,15 @@ INSERT INTO SK_UTmplList (TmplID, TmplName) VALUES (0, 'Default')
 SET IDENTITY_INSERT SK_UTmplList OFF
 GO
 
+CREATE TABLE SK_CTmplList (TmplID int IDENTITY(1,1) PRIMARY KEY, TmplName nvarchar(100) NOT NULL,
+    CslrID int NOT NULL DEFAULT 0, CslwID int NOT NULL DEFAULT 0, AgentMode int NOT NULL DEFAULT 0,
+    AgentGuardOFF bit NOT NULL DEFAULT 0, CashSettingsON bit NOT NULL DEFAULT 0, ChangeUserWithoutRebootON bit NOT NULL DEFAULT 0)
+GO
+SET IDENTITY_INSERT SK_CTmplList ON
+INSERT INTO SK_CTmplList (TmplID, TmplName) VALUES (0, 'Default')
+SET IDENTITY_INSERT SK_CTmplList OFF
+GO
+
 CREATE TABLE SK_UserList (UserID int IDENTITY(1,1) PRIMARY KEY, UserName nvarchar(256) NOT NULL, UserPath nvarchar(1024) NOT NULL DEFAULT '',
     UserSID nvarchar(256) NOT NULL, UserDisabled bit NOT NULL DEFAULT 0, TmplID int NOT NULL DEFAULT 0)
 CREATE TABLE SK_ComputerList (CompID int IDENTITY(1,1) PRIMARY KEY, CompName nvarchar(256) NOT NULL, CompPath nvarchar(1024) NOT NULL DEFAULT '',

@@ -116,10 +116,14 @@ namespace SkConsole.Tests
             Assert.Contains("value=\"2\">Allow always", Regex.Match(browser.Page, "<select name=\"[^\"]*DropDownList_UsbAccess\".*?</select>", RegexOptions.Singleline).Value.Replace("<option selected=\"selected\"", ""));
 
             browser.Click("Button_SaveUTmpl", "TextBox_TemplateName", "Engineering", "DropDownList_Nal", "2");
+            browser.Click("Button_Refresh", "TextBox_NameFilter", "gineer");
+            Assert.Contains("<td>" + id + "</td><td>Engineering</td>", browser.Page);
+            Assert.DoesNotContain("<td>0</td><td>Default</td>", browser.Page);
             Assert.Equal("Engineering", site.Sql("SELECT TmplName FROM SK_UTmplList WHERE TmplID = @id", "@id", id));
             Assert.Equal(2, site.Count("SELECT NalID FROM SK_UTmplList WHERE TmplID = @id", "@id", id));
 
             site.Sql("INSERT INTO SK_UserList (UserName, UserPath, UserSID, TmplID) VALUES ('Eve Engineer', 'e/', 'S-1-9-20', @id)", "@id", id);
+            browser.PostBack("GridView_UTmplList", "Select$0");
             browser.Click("Button_DeleteUTmpl");
             Assert.Contains("template is in use", browser.Page);
             Assert.Equal(1, site.Count("SELECT COUNT(*) FROM SK_UTmplList WHERE TmplID = @id", "@id", id));

@@ -32,7 +32,7 @@ public partial class UTmpl_Default : System.Web.UI.Page
         TextBox_PageSize.Text = Tools.GetPageSize(Session["UTmplPageSize"]);
         GridView_UTmplList.PageSize = Convert.ToInt32(TextBox_PageSize.Text);
         
-        TextBox_NameFilter.Text = Tools.GetFilterString(Session["UTmplNameFilter"]);
+        if (!IsPostBack) TextBox_NameFilter.Text = Tools.GetFilterString(Session["UTmplNameFilter"]);
         // UTmpl list query
         SqlDataSource_UTmplList.SelectCommand = "SELECT SK_UTmplList.TmplID," +
         "        SK_UTmplList.TmplName," +
