@@ -2,7 +2,7 @@
 # Starts the SecrecyKeeper web console on this machine: the stand-ins in stubs/, the Mono FastCGI
 # server with the site and nginx in front of it, all on 127.0.0.1. Ctrl-C (or SIGTERM) stops them all.
 # Settings (environment): SK_HTTP_PORT (8080), SK_FCGI_PORT (9000), SK_SQL_PORT (14330), SK_RUN (./run),
-# SK_DIRECTORY (the directory data file).
+# SK_DIRECTORY (the directory data file), SK_COMPUTERS (the managed computers' folder).
 set -e
 ROOT="$(cd "$(dirname "$0")" && pwd)"
 HTTP_PORT="${SK_HTTP_PORT:-8080}"
@@ -17,6 +17,11 @@ export SK_DIRECTORY="${SK_DIRECTORY:-$ROOT/stubs/System.DirectoryServices/direct
 
 rm -rf "$RUN"; mkdir -p "$RUN/tmp"
 cp -r "$ROOT/site" "$RUN/site"
+# the managed computers (stand-ins of WMI and the agents): a fresh copy of the seed computers
+if [ -z "$SK_COMPUTERS" ]; then
+    export SK_COMPUTERS="$RUN/computers"
+    cp -r "$ROOT/stubs/computers" "$SK_COMPUTERS"
+fi
 sed -i "s/127\.0\.0\.1,[0-9]*;/127.0.0.1,$SQL_PORT;/" "$RUN/site/Web.config"
 
 trap 'kill $(jobs -p) 2>/dev/null; wait' EXIT

@@ -701,4 +701,24 @@ public abstract class Tools
             public int Number;
             public int InUse;
         }
+
+        /// <summary>
+        /// Access rights of the shared folders page (ids of SK_AccessRightList)
+        /// </summary>
+        public enum AccessRightList
+        {
+            SharedFolders = 15,
+            componentsmodify = 16
+        }
 } 
+
+/// <summary>
+/// Access rights of the port pages (ids of SK_AccessRightList)
+/// </summary>
+public enum AccessRight
+{
+    InfoPortCommonView = 11,
+    InfoPortCommonWrite = 12,
+    SvcPortCommonView = 13,
+    SvcPortCommonWrite = 14
+}

@@ -96,6 +96,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
 
         ManagementClass mc = new ManagementClass(@"\\" + sqlselect + @"\root\cimv2:Win32_Share");
 
+        string selectedShare = DropDownList_InfoShare.SelectedValue;
         DropDownList_InfoShare.Items.Clear();
         string strName;
         string strPath;
@@ -108,6 +109,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
                 DropDownList_InfoShare.Items.Add(strName);
             }
         }
+        if (DropDownList_InfoShare.Items.FindByValue(selectedShare) != null) DropDownList_InfoShare.SelectedValue = selectedShare;
     }
 
     protected void CheckBox_ShowServersOnly_CheckedChanged(object sender, EventArgs e)
@@ -204,7 +206,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
     }
 
     protected bool FindShareResource(string id, string share) {
-        System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand("SELECT SK_InfoShareList.InfoShareName " +
+        System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) " +
                                                                                           	"FROM SK_InfoShareList " +
                                                                                           	"INNER JOIN SK_CompsAndInfoShares ON SK_InfoShareList.InfoShareID = SK_CompsAndInfoShares.InfoShareID " +
                                                                                           	"WHERE SK_CompsAndInfoShares.CompID = @id AND " +

@@ -1,89 +1,85 @@
-<%@ Page Language="C#" MasterPageFile="~/Site.master" CodeFile="SharedFolders.aspx.cs" Inherits="ASP.Resource_SharedFolders" Culture="auto" UICulture="auto" %>
+<%@ Page Language="C#" MasterPageFile="~/Site.master" AutoEventWireup="true" CodeBehind="SvcPorts.aspx.cs" Inherits="Resource_SvcPorts" Culture="auto" UICulture="auto" %>
 
 <asp:Content ID="Content1" ContentPlaceHolderID="MainContent" runat="server">
     <asp:MultiView ID="MultiView1" runat="server">
         <asp:View ID="View4" runat="server">
             <asp:CheckBox ID="CheckBox_ShowServersOnly" runat="server" AutoPostBack="True" Checked="True"
                 Text="<%$ Resources:StrResources, ShowServersOnly %>" OnCheckedChanged="CheckBox_ShowServersOnly_CheckedChanged" />
-            <asp:CheckBox ID="CheckBox_ShowHiddenShares" runat="server" AutoPostBack="True" Checked="False"
-                Text="<%$ Resources:StrResources, ShowHiddenShares %>" OnCheckedChanged="CheckBox_ShowHiddenShares_CheckedChanged" />
-            <table border="1">
+            <table>
                 <tr>
                     <td style="width: 200px" align="left">
-                        <asp:Literal ID="Literal9" runat="server" Text="<%$ Resources:StrResources, Computer %>" />
+                        <asp:Literal ID="Literal1" runat="server" Text="<%$ Resources:StrResources, Computer %>" />
                     </td>
                     <td style="width: 200px" align="left">
-                        <asp:Literal ID="Literal3" runat="server" Text="<%$ Resources:StrResources, SharedFolder %>" />
+                        <asp:Literal ID="Literal5" runat="server" Text="<%$ Resources:StrResources, Port %>" />
                     </td>
                     <td style="width: 200px" align="left">
-                        <asp:Literal ID="Literal4" runat="server" Text="<%$ Resources:StrResources, SecrecyLevel %>" />
+                        <asp:Literal ID="Literal6" runat="server" Text="<%$ Resources:StrResources, SecrecyLevel %>" />
                     </td>
                     <td style="width: 400px" align="left">
-                        <asp:Literal ID="Literal10" runat="server" Text="<%$ Resources:StrResources, Description %>" />
+                        <asp:Literal ID="Literal11" runat="server" Text="<%$ Resources:StrResources, Description %>" />
                     </td>
                 </tr>
                 <tr>
                     <td style="width: 200px" align="left">
-                        <asp:DropDownList ID="DropDownList_Computers1" runat="server" AutoPostBack="True" Width="200px"
-                            DataSourceID="SqlDataSource_ComputerList" DataTextField="CompName" DataValueField="CompID"
-                            OnSelectedIndexChanged="DropDownList_Computers1_SelectedIndexChanged" />
+                        <asp:DropDownList ID="DropDownList_Computers3" runat="server" Width="150px"
+                            DataSourceID="SqlDataSource_ComputerList" DataTextField="CompName" DataValueField="CompID" />
                     </td>
                     <td style="width: 200px" align="left">
-                        <asp:DropDownList ID="DropDownList_InfoShare" runat="server" Width="200px" />
-                        <asp:TextBox ID="TextBox_InfoShare" runat="server" Width="200px" />
+                        <asp:TextBox ID="TextBox_SvcPort" runat="server" />
                     </td>
                     <td style="width: 200px" align="left">
-                        <asp:DropDownList ID="DropDownList_InfoShareLevelList" runat="server" Width="200px"
+                        <asp:DropDownList ID="DropDownList_SvcPortLevelList" runat="server"
                             DataSourceID="SqlDataSource_LevelList" DataTextField="LevelName" DataValueField="LevelID" />
                     </td>
                     <td style="width: 400px" align="left">
-                        <asp:TextBox ID="TextBox_InfoShareDescription" runat="server" Width="400px" Height="40px" />
+                        <asp:TextBox ID="TextBox_SvcPortDescription" runat="server" />
                     </td>
                 </tr>
                 <tr>
                     <td style="width: 200px" align="left">
-                        <asp:Button ID="Button_NewInfoShare" runat="server" Enabled="False"
+                        <asp:Button ID="Button_NewSvcPort" runat="server" Enabled="False"
                             Text="<%$ Resources:StrResources, ButtonAdd %>" OnClick="Button_NewResource_Click" />
                     </td>
                 </tr>
             </table>
             <br />
-            <asp:Label ID="LabelPageSize" runat="server" Text="<%$ Resources:StrResources, PageSize %>" />
-            <asp:TextBox ID="TextBox_InfoSharePageSize" runat="server" Width="60px" />
-            <asp:Button ID="Button_ApplyInfoSharePageSize" runat="server"
-                Text="<%$ Resources:StrResources, ButtonApply %>" OnClick="Button_ApplyInfoSharePageSize_Click" />
+            <asp:Label ID="Label4" runat="server" Text="<%$ Resources:StrResources, PageSize %>" />
+            <asp:TextBox ID="TextBox_SvcPortPageSize" runat="server" Width="60px" />
+            <asp:Button ID="Button_ApplySvcPortPageSize" runat="server"
+                Text="<%$ Resources:StrResources, ButtonApply %>" OnClick="Button_ApplySvcPortPageSize_Click" />
             <br />
-            <asp:GridView ID="GridView_InfoShare" runat="server" DataSourceID="SqlDataSource_InfoShareList"
+            <asp:GridView ID="GridView_SvcPort" runat="server" DataSourceID="SqlDataSource_SvcPortList"
                 AutoGenerateColumns="False" AllowPaging="True" AllowSorting="True" CellPadding="1" CellSpacing="3"
                 OnRowDeleting="GridView_RowDeleting" OnRowUpdating="GridView_RowUpdating"
-                OnRowCreated="GridView_RowCreated" OnRowDataBound="GridView_InfoShare_RowDataBound">
+                OnRowCreated="GridView_RowCreated" OnRowDataBound="GridView_SvcPort_RowDataBound">
                 <Columns>
-                    <asp:BoundField DataField="InfoShareID" HeaderText="ID" ReadOnly="True" />
+                    <asp:BoundField DataField="SvcPortID" HeaderText="ID" ReadOnly="True" />
                     <asp:BoundField DataField="CompName" HeaderText="<%$ Resources:StrResources, Server %>" ReadOnly="True" SortExpression="CompName" />
-                    <asp:TemplateField HeaderText="<%$ Resources:StrResources, SharedFolder %>" SortExpression="InfoShareName">
+                    <asp:TemplateField HeaderText="<%$ Resources:StrResources, Port %>" SortExpression="SvcPortNumber">
                         <EditItemTemplate>
-                            <asp:TextBox ID="TextBox_InfoShareName" runat="server" Text='<%# Bind("InfoShareName") %>' />
+                            <asp:TextBox ID="TextBox_SvcPortNumber" runat="server" Text='<%# Bind("SvcPortNumber") %>' />
                         </EditItemTemplate>
                         <ItemTemplate>
-                            <asp:Label ID="Label1" runat="server" Text='<%# Bind("InfoShareName") %>' />
+                            <asp:Label ID="Label5" runat="server" Text='<%# Bind("SvcPortNumber") %>' />
                         </ItemTemplate>
                     </asp:TemplateField>
-                    <asp:BoundField DataField="InfoShareLevelID" HeaderText="InfoShareLevelID" ReadOnly="True" Visible="False" />
-                    <asp:TemplateField HeaderText="<%$ Resources:StrResources, SecrecyLevel %>" SortExpression="InfoShareLevelID">
+                    <asp:BoundField DataField="SvcPortLevelID" HeaderText="SvcPortLevelID" ReadOnly="True" Visible="False" />
+                    <asp:TemplateField HeaderText="<%$ Resources:StrResources, SecrecyLevel %>" SortExpression="SvcPortLevelID">
                         <EditItemTemplate>
                             <asp:DropDownList ID="DropDownList_Levels" runat="server" DataSourceID="SqlDataSource_LevelList"
-                                DataTextField="LevelName" DataValueField="LevelID" SelectedValue='<%# Bind("InfoShareLevelID") %>' />
+                                DataTextField="LevelName" DataValueField="LevelID" SelectedValue='<%# Bind("SvcPortLevelID") %>' />
                         </EditItemTemplate>
                         <ItemTemplate>
-                            <asp:Label ID="Label2" runat="server" Text='<%# Bind("InfoShareLevelName") %>' />
+                            <asp:Label ID="Label6" runat="server" Text='<%# Bind("SvcPortLevelName") %>' />
                         </ItemTemplate>
                     </asp:TemplateField>
-                    <asp:TemplateField HeaderText="<%$ Resources:StrResources, Description %>" SortExpression="InfoShareName">
+                    <asp:TemplateField HeaderText="<%$ Resources:StrResources, Description %>" SortExpression="SvcPortDescription">
                         <EditItemTemplate>
-                            <asp:TextBox ID="TextBox_InfoShareDescription" runat="server" Text='<%# Bind("InfoShareDescription") %>' />
+                            <asp:TextBox ID="TextBox_SvcPortDescription" runat="server" Text='<%# Bind("SvcPortDescription") %>' />
                         </EditItemTemplate>
                         <ItemTemplate>
-                            <asp:Label ID="Label3" runat="server" Text='<%# Bind("InfoShareDescription") %>' />
+                            <asp:Label ID="Label7" runat="server" Text='<%# Bind("SvcPortDescription") %>' />
                         </ItemTemplate>
                     </asp:TemplateField>
                     <asp:CommandField ShowEditButton="True" ButtonType="Button" />
@@ -96,15 +92,15 @@
                 <HeaderStyle BackColor="#0000F0" Font-Bold="True" ForeColor="White" />
                 <AlternatingRowStyle BackColor="White" />
             </asp:GridView>
-            <asp:SqlDataSource ID="SqlDataSource_InfoShareList" runat="server"
+            <asp:SqlDataSource ID="SqlDataSource_SvcPortList" runat="server"
                 ConnectionString="<%$ ConnectionStrings:skConnectionString %>"
-                SelectCommand="SELECT InfoShareID, InfoShareName FROM SK_InfoShareList WHERE (0 = 1)"
-                UpdateCommand="UPDATE SK_InfoShareList SET InfoShareName = @InfoShareName, InfoShareLevelID = @InfoShareLevelID WHERE (0 = 1)"
-                DeleteCommand="DELETE FROM SK_InfoShareList WHERE (0 = 1)">
+                SelectCommand="SELECT SvcPortID, SvcPortNumber FROM SK_SvcPortList WHERE (0 = 1)"
+                UpdateCommand="UPDATE SK_SvcPortList SET SvcPortNumber = @SvcPortNumber, SvcPortLevelID = @SvcPortLevelID WHERE (0 = 1)"
+                DeleteCommand="DELETE FROM SK_SvcPortList WHERE (0 = 1)">
                 <UpdateParameters>
-                    <asp:Parameter Name="InfoShareName" />
-                    <asp:Parameter Name="InfoShareLevelID" />
-                    <asp:Parameter Name="InfoShareDescription" />
+                    <asp:Parameter Name="SvcPortNumber" />
+                    <asp:Parameter Name="SvcPortLevelID" />
+                    <asp:Parameter Name="SvcPortDescription" />
                 </UpdateParameters>
             </asp:SqlDataSource>
             <asp:SqlDataSource ID="SqlDataSource_LevelList" runat="server"
