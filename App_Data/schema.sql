@@ -165,7 +165,8 @@ CREATE TABLE SK_FsfEventList (EventTime datetime NOT NULL, CompName nvarchar(256
     ProcName nvarchar(1024) NULL, ResName nvarchar(1024) NULL, EventID int NOT NULL, FslID int NOT NULL DEFAULT 0)
 CREATE TABLE SK_NfEventList (EventTime datetime NOT NULL, CompName nvarchar(256) NOT NULL, AgentMode int NOT NULL DEFAULT 0, UserName nvarchar(256) NULL,
     ProcName nvarchar(1024) NULL, DstAddr nvarchar(64) NULL, DstPort int NULL, EventID int NOT NULL, ToLevelID int NOT NULL DEFAULT 0)
-CREATE TABLE SK_ShEventList (EventTime datetime NOT NULL, CompName nvarchar(256) NOT NULL, ProcName nvarchar(1024) NULL, ObjName nvarchar(1024) NULL, EventID int NOT NULL)
+CREATE TABLE SK_ShEventList (EventTime datetime NOT NULL, CompName nvarchar(256) NOT NULL, UserName nvarchar(256) NULL, ProcName nvarchar(1024) NULL,
+    ObjName nvarchar(1024) NULL, EventID int NOT NULL)
 CREATE TABLE SK_DfEventList (EventTime datetime NOT NULL, CompName nvarchar(256) NOT NULL, AgentMode int NOT NULL DEFAULT 0, UserName nvarchar(256) NULL,
     ProcName nvarchar(1024) NULL, EventID int NOT NULL, LevelID int NOT NULL DEFAULT 0)
 CREATE TABLE SK_PrnEventList (EventTime datetime NOT NULL, CompName nvarchar(256) NOT NULL, AgentMode int NOT NULL DEFAULT 0, UserName nvarchar(256) NULL,

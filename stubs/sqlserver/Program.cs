@@ -152,6 +152,7 @@ namespace SqlServerStandIn
         private const byte BATCH = 0x01, RPC = 0x03, RESULT = 0x04, ATTENTION = 0x06, TRANSACTION = 0x0E, LOGIN7 = 0x10, PRELOGIN = 0x12;
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
         private static long transactionCounter;
+        private static readonly Regex DmyDate = new Regex(@"^\s*\d{1,2}\.\d{1,2}\.\d{4}(\s+\d{1,2}:\d{2}(:\d{2})?)?\s*$");
 
         private readonly TcpClient client;
         private readonly NetworkStream stream;
@@ -356,8 +357,10 @@ namespace SqlServerStandIn
                         foreach (Match m in Regex.Matches(cmd.CommandText, @"@(\w+)"))
                         {
                             object value;
-                            if (!cmd.Parameters.Contains(m.Value) && parameters.TryGetValue(m.Groups[1].Value, out value))
-                                cmd.Parameters.AddWithValue(m.Value, value ?? DBNull.Value);
+                            if (cmd.Parameters.Contains(m.Value) || !parameters.TryGetValue(m.Groups[1].Value, out value)) continue;
+                            // a string 'dd.mm.yyyy[ hh:mi]' is compared as the date it is (dmy, as the console's server converts it)
+                            if (value is string s && DmyDate.IsMatch(s)) value = Sql.ToStored(Sql.ParseDate(s));
+                            cmd.Parameters.AddWithValue(m.Value, value ?? DBNull.Value);
                         }
                     }
                     var results = new List<ResultSet>();
