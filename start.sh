@@ -35,8 +35,10 @@ until grep -q listening "$RUN/sqlserver.log"; do
     sleep 0.2
 done
 
-MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$RUN/site" /socket=tcp:127.0.0.1:$FCGI_PORT \
-    > "$RUN/mono.log" 2>&1 &
+# the host: in the computers' folder, where \\COMPUTER\c$\FILE names a file (the agent installer and its log),
+# with the stand-in of the native SkInterop.dll (libSkInterop.so) on the library path
+(cd "$SK_COMPUTERS" && LD_LIBRARY_PATH="$RUN/site/bin" exec fastcgi-mono-server4 /applications=/:"$RUN/site" \
+    /socket=tcp:127.0.0.1:$FCGI_PORT > "$RUN/mono.log" 2>&1) &
 
 USER_LINE=""; [ "$(id -u)" = 0 ] && USER_LINE="user root;"
 cat > "$RUN/nginx.conf" <<CONF

@@ -64,6 +64,19 @@ INSERT INTO SK_UTaskList VALUES (2, 'Add a user', N'Добавить польз�
 INSERT INTO SK_UTaskList VALUES (3, 'Delete users', N'Удалить пользователей')
 GO
 
+CREATE TABLE SK_CTaskList (TaskID int NOT NULL PRIMARY KEY, TaskNameEN nvarchar(100) NOT NULL, TaskNameRU nvarchar(100) NOT NULL)
+GO
+-- in the order of Computers_Default.RunTask
+INSERT INTO SK_CTaskList VALUES (0, 'Refresh', N'Обновить')
+INSERT INTO SK_CTaskList VALUES (1, 'Synchronize with the directory', N'Синхронизировать с каталогом')
+INSERT INTO SK_CTaskList VALUES (2, 'Install agent', N'Установить агент')
+INSERT INTO SK_CTaskList VALUES (3, 'Uninstall agent', N'Удалить агент')
+INSERT INTO SK_CTaskList VALUES (4, 'Update agent', N'Обновить агент')
+INSERT INTO SK_CTaskList VALUES (5, 'Update settings', N'Обновить настройки')
+INSERT INTO SK_CTaskList VALUES (6, 'Check agent', N'Проверить агент')
+INSERT INTO SK_CTaskList VALUES (7, 'Agent version', N'Версия агента')
+GO
+
 CREATE TABLE SK_UTmplList (TmplID int IDENTITY(1,1) PRIMARY KEY, TmplName nvarchar(100) NOT NULL,
     UalID int NOT NULL DEFAULT 0, NalID int NOT NULL DEFAULT 0, RmalID int NOT NULL DEFAULT 0, PalID int NOT NULL DEFAULT 0,
     UserCOM int NOT NULL DEFAULT 0, UserLPT int NOT NULL DEFAULT 0, UserPS2 int NOT NULL DEFAULT 0, UserIrDa int NOT NULL DEFAULT 0,

@@ -572,7 +572,7 @@ public abstract class Tools
 		        DateTime dt = DateTime.Now;
 		        int statusID = Convert.ToInt32(reader["StatusID"]);
 		        string computerID = Convert.ToString(reader["CompID"]);
-		        string lastUpdateTime = Convert.ToString(reader["LastUpdateTime"]);
+		        string lastUpdateTime = Convert.ToString(reader["LastUpdateTime"], new System.Globalization.CultureInfo("ru-RU"));
 		        if ((statusID < 3 || statusID == 5) && lastUpdateTime != "")
 		        {
 			        string[] dateTime = lastUpdateTime.Split(' ');

@@ -155,7 +155,7 @@ public abstract class Agent
     {
         string web = HttpContext.Current.Server.MapPath("..");
         // копируем инсталлятор на удаленный компьютер
-        string setupSource = web + "\\_Files\\sksetup.exe";
+        string setupSource = web + "/_Files/sksetup.exe";
         string setupTarget = "\\\\" + compname + "\\c$\\sksetup.exe";
         string[] argv = new string[] { arg };
         File.Delete(setupTarget);
