@@ -75,6 +75,8 @@ INSERT INTO SK_CTaskList VALUES (4, 'Update agent', N'Обновить аген�
 INSERT INTO SK_CTaskList VALUES (5, 'Update settings', N'Обновить настройки')
 INSERT INTO SK_CTaskList VALUES (6, 'Check agent', N'Проверить агент')
 INSERT INTO SK_CTaskList VALUES (7, 'Agent version', N'Версия агента')
+INSERT INTO SK_CTaskList VALUES (8, 'File list', N'Список файлов')
+INSERT INTO SK_CTaskList VALUES (9, 'Process list', N'Список процессов')
 GO
 
 CREATE TABLE SK_UTmplList (TmplID int IDENTITY(1,1) PRIMARY KEY, TmplName nvarchar(100) NOT NULL,

@@ -348,7 +348,7 @@ int SKI_GetFileList(const char *comp, const char *path, unsigned char *list, int
 {
     char dir[4096], local[4096], entry[4096], winpath[4096], win[4096];
     int len = 0, cap = list ? *size : 0, err = computer(comp, dir, sizeof dir, msg);
-    if (err) return err;
+    if (err || (err = agent_installed(dir, comp, msg))) return err;
     if (!path || !*path) {
         snprintf(local, sizeof local, "%s/drive", dir);
         winpath[0] = 0;

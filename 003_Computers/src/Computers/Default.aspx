@@ -69,5 +69,43 @@
         <asp:View ID="View3" runat="server">
             <asp:Label ID="Label2" runat="server" Text="<%$ Resources:StrResources, AccessDenyed %>" />
         </asp:View>
+        <asp:View ID="View4" runat="server">
+            <asp:Literal ID="Literal1" runat="server" Text="<%$ Resources:StrResources, FileList %>" />:
+            <asp:Label ID="LabelFileComputer" runat="server" />
+            <br />
+            <asp:TextBox ID="TextBox_FilePath" runat="server" Width="400px" />
+            <asp:Button ID="Button_OpenFolder" runat="server" Text="<%$ Resources:StrResources, ButtonOpen %>" OnClick="Button_OpenFolder_Click" />
+            <asp:Button ID="Button_UpFolder" runat="server" Text="<%$ Resources:StrResources, ButtonUp %>" OnClick="Button_UpFolder_Click" />
+            <asp:GridView ID="GridView_FileList" runat="server" AutoGenerateColumns="False" CellPadding="1" CellSpacing="3"
+                OnSelectedIndexChanged="GridView_FileList_SelectedIndexChanged">
+                <Columns>
+                    <asp:CommandField ButtonType="Button" ShowSelectButton="True" />
+                    <asp:BoundField DataField="Type" HeaderText="<%$ Resources:StrResources, Type %>" />
+                    <asp:BoundField DataField="FileName" HeaderText="<%$ Resources:StrResources, Name %>" />
+                    <asp:BoundField DataField="Level" HeaderText="<%$ Resources:StrResources, SecrecyLevel %>" />
+                </Columns>
+                <RowStyle BackColor="#F5FFFF" ForeColor="#333333" HorizontalAlign="Center" />
+                <SelectedRowStyle BackColor="#90FFFF" Font-Bold="False" ForeColor="Navy" />
+                <HeaderStyle BackColor="#0000F0" Font-Bold="True" ForeColor="White" />
+            </asp:GridView>
+            <asp:DropDownList ID="DropDownList_FileLevel" runat="server" DataSourceID="SqlDataSource_Levels" DataValueField="LevelID" />
+            <asp:SqlDataSource ID="SqlDataSource_Levels" runat="server" ConnectionString="<%$ ConnectionStrings:skConnectionString %>" />
+            <asp:CheckBox ID="CheckBox_ToFilesInFolder" runat="server" Text="<%$ Resources:StrResources, ToFilesInFolder %>" />
+            <asp:CheckBox ID="CheckBox_ToAllFilesAndSubfolders" runat="server" Text="<%$ Resources:StrResources, ToAllFilesAndSubfolders %>" />
+            <asp:CheckBox ID="CheckBox_ToThisFolderOnly" runat="server" Text="<%$ Resources:StrResources, ToThisFolderOnly %>" />
+            <asp:Button ID="Button_ApplyFileLevel" runat="server" Text="<%$ Resources:StrResources, ButtonApply %>" OnClick="Button_ApplyFileLevel_Click" />
+        </asp:View>
+        <asp:View ID="View5" runat="server">
+            <asp:Literal ID="Literal2" runat="server" Text="<%$ Resources:StrResources, ProcessList %>" />:
+            <asp:Label ID="LabelProcessComputer" runat="server" />
+            <asp:GridView ID="GridView_ProcessList" runat="server" AutoGenerateColumns="False" CellPadding="1" CellSpacing="3">
+                <Columns>
+                    <asp:BoundField DataField="ProcessName" HeaderText="<%$ Resources:StrResources, Process %>" />
+                    <asp:BoundField DataField="Level" HeaderText="<%$ Resources:StrResources, SecrecyLevel %>" />
+                </Columns>
+                <RowStyle BackColor="#F5FFFF" ForeColor="#333333" HorizontalAlign="Center" />
+                <HeaderStyle BackColor="#0000F0" Font-Bold="True" ForeColor="White" />
+            </asp:GridView>
+        </asp:View>
     </asp:MultiView>
 </asp:Content>

@@ -28,6 +28,21 @@ public partial class Computers_Default : System.Web.UI.Page
     protected TextBox TextBox_Report;
     protected View View3;
     protected Label Label2;
+    protected View View4;
+    protected Label LabelFileComputer;
+    protected TextBox TextBox_FilePath;
+    protected Button Button_OpenFolder;
+    protected Button Button_UpFolder;
+    protected GridView GridView_FileList;
+    protected DropDownList DropDownList_FileLevel;
+    protected SqlDataSource SqlDataSource_Levels;
+    protected CheckBox CheckBox_ToFilesInFolder;
+    protected CheckBox CheckBox_ToAllFilesAndSubfolders;
+    protected CheckBox CheckBox_ToThisFolderOnly;
+    protected Button Button_ApplyFileLevel;
+    protected View View5;
+    protected Label LabelProcessComputer;
+    protected GridView GridView_ProcessList;
 
     protected override void OnInit(EventArgs e)
     {
@@ -45,10 +60,10 @@ public partial class Computers_Default : System.Web.UI.Page
             Response.Redirect(@"../Default.aspx");
         }
 
-        if (Tools.CheckAccessRight(7, (ArrayList)Session["AccessRightList"]))
-            MultiView1.ActiveViewIndex = 0;
-        else
+        if (!Tools.CheckAccessRight(7, (ArrayList)Session["AccessRightList"]))
             MultiView1.ActiveViewIndex = 2;
+        else if (!IsPostBack || MultiView1.ActiveViewIndex < 3)
+            MultiView1.ActiveViewIndex = 0;
     }
 
     void Page_PreRender(object sender, EventArgs e)
@@ -229,8 +244,87 @@ public partial class Computers_Default : System.Web.UI.Page
             case 7:
                 Agent.GetVersion(compName, ref report);
                 break;
+            case 8:
+            case 9:
+                try
+                {
+                    Session["FileListComputer"] = Session["ProcessListComputer"] = compName;
+                    if (actionID == 8) ShowFileList(""); else ShowProcessList();
+                }
+                catch (Exception ex)
+                {
+                    report += ex.Message + Environment.NewLine;
+                    MultiView1.ActiveViewIndex = 1;
+                }
+                break;
         }
     }
+
+    #region Files and processes of a computer
+
+    // the files and folders of the computer at a path ("" for its disks), folders first
+    protected void ShowFileList(string path)
+    {
+        string compName = Convert.ToString(Session["FileListComputer"]);
+        FileList.InitLevelList(Session["Language"].ToString());
+        GridView_FileList.DataSource = FileList.CreateFileList(compName, path);
+        GridView_FileList.SelectedIndex = -1;
+        GridView_FileList.DataBind();
+        SqlDataSource_Levels.SelectCommand = "SELECT LevelID, LevelName" + Session["Language"].ToString() + " FROM SK_LevelList";
+        DropDownList_FileLevel.DataTextField = "LevelName" + Session["Language"].ToString();
+        Session["FileListPath"] = path;
+        TextBox_FilePath.Text = path;
+        LabelFileComputer.Text = HttpUtility.HtmlEncode(compName);
+        Button_ApplyFileLevel.Enabled = Tools.CheckAccessRight(8, (ArrayList)Session["AccessRightList"]);
+        MultiView1.ActiveViewIndex = 3;
+    }
+
+    protected void ShowProcessList()
+    {
+        string compName = Convert.ToString(Session["ProcessListComputer"]);
+        ProcessList.InitLevelList(Session["Language"].ToString());
+        GridView_ProcessList.DataSource = ProcessList.CreateProcessList(compName);
+        GridView_ProcessList.DataBind();
+        LabelProcessComputer.Text = HttpUtility.HtmlEncode(compName);
+        MultiView1.ActiveViewIndex = 4;
+    }
+
+    // the selected entry's name: a disk "C:" stands for its root
+    protected string SelectedFileName()
+    {
+        return HttpUtility.HtmlDecode(GridView_FileList.SelectedRow.Cells[2].Text);
+    }
+
+    protected void Button_OpenFolder_Click(object sender, EventArgs e)
+    {
+        string path = TextBox_FilePath.Text;
+        if (GridView_FileList.SelectedRow != null && GridView_FileList.SelectedRow.Cells[1].Text != "File")
+            path = path.Length == 0 ? SelectedFileName() : path.TrimEnd('\\') + "\\" + SelectedFileName();
+        ShowFileList(path);
+    }
+
+    protected void Button_UpFolder_Click(object sender, EventArgs e)
+    {
+        string path = Convert.ToString(Session["FileListPath"]).TrimEnd('\\');
+        int separator = path.LastIndexOf('\\');
+        ShowFileList(separator < 0 ? "" : path.Substring(0, separator));
+    }
+
+    protected void GridView_FileList_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        MultiView1.ActiveViewIndex = 3;
+    }
+
+    protected void Button_ApplyFileLevel_Click(object sender, EventArgs e)
+    {
+        string path = Convert.ToString(Session["FileListPath"]);
+        if (GridView_FileList.SelectedRow != null && path.Length > 0)
+            FileList.SetFileSecrecyLevel(Convert.ToString(Session["FileListComputer"]), path.TrimEnd('\\'), SelectedFileName(),
+                DropDownList_FileLevel.SelectedIndex, CheckBox_ToFilesInFolder.Checked, CheckBox_ToAllFilesAndSubfolders.Checked, CheckBox_ToThisFolderOnly.Checked);
+        ShowFileList(path);
+    }
+
+    #endregion
 
     protected void Button_RunTask_Click(object sender, EventArgs e)
     {
@@ -248,6 +342,18 @@ public partial class Computers_Default : System.Web.UI.Page
 
         if (DropDownList_Task.SelectedIndex == 1) // synchronize with the directory
             SyncCompListWsDB(ref report);
+        else if (DropDownList_Task.SelectedIndex > 7) // the files or the processes of the first ticked computer
+        {
+            foreach (GridViewRow gridViewRow in GridView_CompList.Rows)
+            {
+                CheckBox curCheckBox = (CheckBox)gridViewRow.FindControl("CheckBox_SelectedComp");
+                if ((curCheckBox != null) && (curCheckBox.Checked))
+                {
+                    RunTask(gridViewRow.Cells[1].Text, HttpUtility.HtmlDecode(gridViewRow.Cells[3].Text), "", DropDownList_Task.SelectedIndex, ref report);
+                    break;
+                }
+            }
+        }
         else if (DropDownList_Task.SelectedIndex > 1) // a task on the ticked computers
         {
             foreach (GridViewRow gridViewRow in GridView_CompList.Rows)
