@@ -53,10 +53,10 @@ public partial class About : System.Web.UI.Page
     protected void SetModuleVersion()
     {
         LabelConsoleVer.Text = "20.0.0.448";
-        LabelInteropVer.Text = FileVersionInfo.GetVersionInfo(HttpContext.Current.Server.MapPath("~/") + @"\bin\SkInterop.dll").FileVersion.Replace(',', '.');
-        LabelSkSetup.Text = FileVersionInfo.GetVersionInfo(HttpContext.Current.Server.MapPath("~/") + @"\_Files\sksetup.exe").FileVersion.Replace(',', '.');
+        LabelInteropVer.Text = FileVersionInfo.GetVersionInfo(HttpContext.Current.Server.MapPath("~/bin/SkInterop.dll")).FileVersion.Replace(',', '.');
+        LabelSkSetup.Text = FileVersionInfo.GetVersionInfo(HttpContext.Current.Server.MapPath("~/_Files/sksetup.exe")).FileVersion.Replace(',', '.');
 
-        string[] lines = File.ReadAllLines(HttpContext.Current.Server.MapPath("~/") + @"\_Files\agent.ver");
+        string[] lines = File.ReadAllLines(HttpContext.Current.Server.MapPath("~/_Files/agent.ver"));
         foreach (string line in lines)
         {
             string[] module = line.Split(':');
@@ -97,7 +97,7 @@ public partial class About : System.Web.UI.Page
         Tools.SK_LICENSE info;
         info = new Tools.SK_LICENSE();
 
-        Tools.CheckAndParseLicenseFile(HttpContext.Current.Server.MapPath("~/") + @"\_Files\skif.license", out info);
+        Tools.CheckAndParseLicenseFile(HttpContext.Current.Server.MapPath("~/_Files/skif.license"), ref info);
         LabelOrganizationVal.Text = info.Organization;
         LabelOwnerVal.Text = info.Owner;
         LabelStartDate.Text = info.StartDate;
