@@ -1,4 +1,4 @@
-<%@ Page Title="SecrecyKeeper: Settings" Language="C#" MasterPageFile="~/Site1.master" AutoEventWireup="true" CodeFile="Settings.aspx.cs" Inherits="ASP.AgentInteraction_Settings" %>
+<%@ Page Title="SecrecyKeeper: Settings" Language="C#" MasterPageFile="~/Site1.master" AutoEventWireup="true" CodeBehind="Settings.aspx.cs" Inherits="ASP.AgentInteraction_Settings" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <asp:Label ID="Label1" runat="server" Text="ual,nal,rmal,pal"></asp:Label><br />
     <asp:Label ID="Label_UL" runat="server" Text=""></asp:Label><br />

@@ -34,7 +34,7 @@ namespace ASP
 
                     HttpContext context = HttpContext.Current;
                     
-                    string filpath = context.Server.MapPath("~\\bin\\");
+                    string filpath = context.Server.MapPath("~/bin/");
                     setUpdateList(filpath, lib);
                         
                     setLicenceLabel(lib);
