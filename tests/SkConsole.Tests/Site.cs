@@ -77,6 +77,7 @@ namespace SkConsole.Tests
         public void Dispose()
         {
             try { Process.Start("kill", "-TERM " + process.Id).WaitForExit(); process.WaitForExit(20000); } catch (Exception) { }
+            try { Directory.Delete(RunDir, true); } catch (Exception) { }
         }
 
         private static int FreePort()
