@@ -74,7 +74,7 @@ namespace System.DirectoryServices
         }
     }
 
-    /// <summary>An LDAP search filter (RFC 4515): and, or, not, equality with * wildcards, presence, >=, <=.</summary>
+    /// <summary>An LDAP search filter (RFC 4515): and, or, not, equality.</summary>
     internal class Filter
     {
         private readonly string text;
@@ -124,33 +124,16 @@ namespace System.DirectoryServices
 
         private static Func<Entry, bool> Comparison(string item)
         {
-            Match m = Regex.Match(item, @"^([\w-]+)(>=|<=|~=|=)(.*)$");
+            Match m = Regex.Match(item, @"^([\w-]+)=(.*)$");
             if (!m.Success) throw new ArgumentException("The search filter is invalid.");
-            string attribute = m.Groups[1].Value, op = m.Groups[2].Value, value = m.Groups[3].Value;
-            Func<string, bool> test;
-            if (op == "=" && value == "*") test = v => true;
-            else if (op == "=" && value.Contains("*"))
-            {
-                var pattern = new Regex("^" + string.Join(".*", Array.ConvertAll(value.Split('*'), Regex.Escape)) + "$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-                test = v => pattern.IsMatch(v);
-            }
-            else if (op == ">=") test = v => Compare(v, value) >= 0;
-            else if (op == "<=") test = v => Compare(v, value) <= 0;
-            else test = v => string.Equals(v, value, StringComparison.OrdinalIgnoreCase);
+            string attribute = m.Groups[1].Value, value = m.Groups[2].Value;
             return e =>
             {
                 List<object> values;
                 if (!e.Attributes.TryGetValue(attribute, out values)) return false;
-                foreach (object v in values) if (test(v is byte[] ? "" : Convert.ToString(v))) return true;
+                foreach (object v in values) if (string.Equals(Convert.ToString(v), value, StringComparison.OrdinalIgnoreCase)) return true;
                 return false;
             };
-        }
-
-        private static int Compare(string a, string b)
-        {
-            long x, y;
-            if (long.TryParse(a, out x) && long.TryParse(b, out y)) return x.CompareTo(y);
-            return string.Compare(a, b, StringComparison.OrdinalIgnoreCase);
         }
 
         private void Expect(char c)

@@ -42,8 +42,6 @@ namespace System.Management
                     var share = new ManagementObject();
                     share.Properties.Set("Name", fields[0]);
                     share.Properties.Set("Path", fields.Length > 1 ? fields[1] : "");
-                    share.Properties.Set("Description", fields.Length > 2 ? fields[2] : "");
-                    share.Properties.Set("Type", fields[0].EndsWith("$") ? 0x80000000u : 0u);
                     objects.Add(share);
                 }
             }

@@ -132,9 +132,7 @@ namespace SqlServerStandIn
             sql = Regex.Replace(sql, @"\b0x([0-9A-Fa-f]*)\b", "X'$1'");
             sql = Regex.Replace(sql, @"\bGETDATE\s*\(\s*\)", "sk_getdate()", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bISNULL\s*\(", "IFNULL(", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"\bLEN\s*\(", "LENGTH(", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"(\[dbo\]|\bdbo)\.", "", RegexOptions.IgnoreCase);
-            sql = Regex.Replace(sql, @"\bSET\s+(NOCOUNT|NO_BROWSETABLE|XACT_ABORT|ANSI_\w+|IDENTITY_INSERT\s+\S+)\s+(ON|OFF)\b\s*;?", "", RegexOptions.IgnoreCase);
+            sql = Regex.Replace(sql, @"\bSET\s+IDENTITY_INSERT\s+\S+\s+(ON|OFF)\b\s*;?", "", RegexOptions.IgnoreCase);
             // DDL: identity keys, text compared without case as SQL Server's default collation does
             sql = Regex.Replace(sql, @"\bint\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s*(NOT\s+NULL\s+)?PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\b(nvarchar|varchar|nchar|char)\s*\(\s*(\d+|max)\s*\)", "$1($2) COLLATE NOCASE", RegexOptions.IgnoreCase);
@@ -401,7 +399,7 @@ namespace SqlServerStandIn
     /// <summary>A result set read from SQLite, with the SQL Server type of each column.</summary>
     public class ResultSet
     {
-        private enum Kind { Int, BigInt, TinyInt, SmallInt, Bit, DateTime, Float, NVarChar, VarBinary }
+        private enum Kind { Int, BigInt, Bit, DateTime, NVarChar, VarBinary }
         private string[] names;
         private Kind[] kinds;
         public List<object[]> Rows = new List<object[]>();
@@ -428,13 +426,10 @@ namespace SqlServerStandIn
         private static Kind KindOf(string declared, List<object[]> rows, int column)
         {
             if (declared.Contains("BIGINT")) return Kind.BigInt;
-            if (declared.Contains("TINYINT")) return Kind.TinyInt;
-            if (declared.Contains("SMALLINT")) return Kind.SmallInt;
             if (declared.Contains("BIT")) return Kind.Bit;
             if (declared.Contains("DATE") || declared.Contains("TIME")) return Kind.DateTime;
             if (declared.Contains("CHAR") || declared.Contains("TEXT") || declared.Contains("CLOB")) return Kind.NVarChar;
             if (declared.Contains("BINARY") || declared.Contains("IMAGE")) return Kind.VarBinary;
-            if (declared.Contains("REAL") || declared.Contains("FLOA") || declared.Contains("DOUB")) return Kind.Float;
             // an expression or an INTEGER column: what the values are
             Kind kind = declared.Contains("INT") ? Kind.Int : Kind.NVarChar;
             bool any = false;
@@ -443,7 +438,6 @@ namespace SqlServerStandIn
                 object v = row[column];
                 if (v == null) continue;
                 if (v is long l) { if (!any || kind == Kind.Int) kind = l < int.MinValue || l > int.MaxValue ? Kind.BigInt : Kind.Int; }
-                else if (v is double) kind = Kind.Float;
                 else if (v is byte[]) kind = Kind.VarBinary;
                 else kind = Kind.NVarChar;
                 any = true;
@@ -483,11 +477,8 @@ namespace SqlServerStandIn
             {
                 case Kind.Int: w.Byte(0x26); w.Byte(4); break;
                 case Kind.BigInt: w.Byte(0x26); w.Byte(8); break;
-                case Kind.SmallInt: w.Byte(0x26); w.Byte(2); break;
-                case Kind.TinyInt: w.Byte(0x26); w.Byte(1); break;
                 case Kind.Bit: w.Byte(0x68); w.Byte(1); break;
                 case Kind.DateTime: w.Byte(0x6F); w.Byte(8); break;
-                case Kind.Float: w.Byte(0x6D); w.Byte(8); break;
                 case Kind.VarBinary: w.Byte(0xA5); w.Int16(plp[i] ? 0xFFFF : 8000); break;
                 default: w.Byte(0xE7); w.Int16(plp[i] ? 0xFFFF : 8000); w.Bytes(Session.Collation); break;
             }
@@ -498,20 +489,15 @@ namespace SqlServerStandIn
             Kind kind = kinds[column];
             switch (kind)
             {
-                case Kind.Int: case Kind.BigInt: case Kind.SmallInt: case Kind.TinyInt: case Kind.Bit:
+                case Kind.Int: case Kind.BigInt: case Kind.Bit:
                 {
-                    int size = kind == Kind.BigInt ? 8 : kind == Kind.Int ? 4 : kind == Kind.SmallInt ? 2 : 1;
+                    int size = kind == Kind.BigInt ? 8 : kind == Kind.Int ? 4 : 1;
                     if (v == null) { w.Byte(0); break; }
                     long l = v is string s ? long.Parse(s, CultureInfo.InvariantCulture) : Convert.ToInt64(v, CultureInfo.InvariantCulture);
                     w.Byte((byte)size);
                     w.Bytes(BitConverter.GetBytes(l), size);
                     break;
                 }
-                case Kind.Float:
-                    if (v == null) { w.Byte(0); break; }
-                    w.Byte(8);
-                    w.Bytes(BitConverter.GetBytes(Convert.ToDouble(v, CultureInfo.InvariantCulture)));
-                    break;
                 case Kind.DateTime:
                 {
                     if (v == null) { w.Byte(0); break; }
@@ -634,54 +620,28 @@ namespace SqlServerStandIn
         public byte[] Take(int n) { var b = new byte[n]; Buffer.BlockCopy(data, Position, b, 0, n); Position += n; return b; }
         public string Chars(int n) { string s = Encoding.Unicode.GetString(data, Position, n * 2); Position += n * 2; return s; }
 
+        /// <summary>The types of the console's parameters: int, bool, byte, string, byte[].</summary>
         public object TypedValue()
         {
             byte type = Byte();
             switch (type)
             {
-                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24: // INTN BITN FLTN MONEYN DATETIMN GUID
+                case 0x26: case 0x68: // INTN BITN
                 {
                     Byte();
                     int len = Byte();
                     if (len == 0) return null;
                     byte[] b = Take(len);
-                    if (type == 0x26) return len == 1 ? b[0] : len == 2 ? BitConverter.ToInt16(b, 0) : len == 4 ? BitConverter.ToInt32(b, 0) : (object)BitConverter.ToInt64(b, 0);
                     if (type == 0x68) return b[0] != 0 ? 1 : 0;
-                    if (type == 0x6D) return len == 4 ? BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
-                    if (type == 0x6E) return len == 4 ? BitConverter.ToInt32(b, 0) / 10000.0 : ((long)BitConverter.ToInt32(b, 0) << 32 | BitConverter.ToUInt32(b, 4)) / 10000.0;
-                    if (type == 0x24) return new Guid(b).ToString();
-                    if (len == 4) return Sql.ToStored(new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2)));
-                    return Sql.ToStored(new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(BitConverter.ToUInt32(b, 4) / 0.3));
+                    return len == 1 ? b[0] : len == 2 ? BitConverter.ToInt16(b, 0) : len == 4 ? BitConverter.ToInt32(b, 0) : (object)BitConverter.ToInt64(b, 0);
                 }
-                case 0x6A: case 0x6C: // DECIMALN NUMERICN
-                {
-                    Byte();
-                    Byte();
-                    int scale = Byte();
-                    int len = Byte();
-                    if (len == 0) return null;
-                    int sign = Byte();
-                    byte[] b = Take(len - 1);
-                    var digits = new System.Numerics.BigInteger(b, isUnsigned: true);
-                    decimal d = (decimal)digits / (decimal)Math.Pow(10, scale);
-                    if (scale == 0 && d <= long.MaxValue) return (long)(sign == 0 ? -d : d);
-                    return (double)(sign == 0 ? -d : d);
-                }
-                case 0x28: // DATEN
-                {
-                    int len = Byte();
-                    if (len == 0) return null;
-                    byte[] b = Take(3);
-                    return Sql.ToStored(new DateTime(1, 1, 1).AddDays(b[0] | b[1] << 8 | b[2] << 16));
-                }
-                case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0xA5: case 0xAD: // N/VARCHAR, N/CHAR, VARBINARY, BINARY
+                case 0xE7: case 0xA5: // NVARCHAR, VARBINARY
                 {
                     int max = UInt16();
-                    if (type != 0xA5 && type != 0xAD) Take(5);
+                    if (type == 0xE7) Take(5);
                     byte[] b = max == 0xFFFF ? Plp() : Short();
-                    if (b == null) return null;
-                    if (type == 0xA5 || type == 0xAD) return b;
-                    return type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(b) : Encoding.GetEncoding("ISO-8859-1").GetString(b);
+                    if (b == null || type == 0xA5) return b;
+                    return Encoding.Unicode.GetString(b);
                 }
                 default:
                     throw new NotSupportedException("parameter type 0x" + type.ToString("X2"));

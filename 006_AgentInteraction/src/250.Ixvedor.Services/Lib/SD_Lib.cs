@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data.SqlClient;
 using System.IO;
-using System.Text;
 using System.Web;
 
 namespace _250.Ixvedor.Services.Lib
@@ -28,21 +27,12 @@ namespace _250.Ixvedor.Services.Lib
             Red
         }
 
-        private static string List(SqlCommand cmd)
+        // the entries of a list, each selected as one "entry" column
+        private static string List(string query)
         {
-            StringBuilder text = new StringBuilder();
-            cmd.Connection = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString);
-            cmd.Connection.Open();
-            SqlDataReader reader = cmd.ExecuteReader();
-            while (reader.Read())
-            {
-                if (text.Length > 0) text.Append('.');
-                text.Append(reader[0]).Append(':').Append(reader[1]);
-                if (reader.FieldCount > 2) text.Append(':').Append(reader[2]);
-            }
-            reader.Close();
-            cmd.Connection.Close();
-            return text.ToString();
+            System.Collections.Generic.List<string> entries = new System.Collections.Generic.List<string>();
+            Tools.ExecuteReader_StringList(new SqlCommand(query), "entry", entries);
+            return String.Join(".", entries.ToArray());
         }
 
         // a value of the requesting computer's template
@@ -58,18 +48,18 @@ namespace _250.Ixvedor.Services.Lib
 
         public string getIpSecrecySecurityLevelList()
         {
-            return List(new SqlCommand("SELECT SK_InfoShareList.InfoShareLevelID, '\\\\' + SK_ComputerList.CompName + '\\' + SK_InfoShareList.InfoShareName " +
+            return List("SELECT CAST(SK_InfoShareList.InfoShareLevelID AS nvarchar) + ':\\\\' + SK_ComputerList.CompName + '\\' + SK_InfoShareList.InfoShareName AS entry " +
                 "FROM SK_InfoShareList " +
                 "INNER JOIN SK_CompsAndInfoShares ON SK_CompsAndInfoShares.InfoShareID = SK_InfoShareList.InfoShareID " +
-                "INNER JOIN SK_ComputerList ON SK_ComputerList.CompID = SK_CompsAndInfoShares.CompID ORDER BY SK_InfoShareList.InfoShareID"));
+                "INNER JOIN SK_ComputerList ON SK_ComputerList.CompID = SK_CompsAndInfoShares.CompID ORDER BY SK_InfoShareList.InfoShareID");
         }
 
         public string getServicePortSecrecySecurityLevelList()
         {
-            return List(new SqlCommand("SELECT SK_SvcPortList.SvcPortLevelID, SK_ComputerList.CompName, SK_SvcPortList.SvcPortNumber " +
+            return List("SELECT CAST(SK_SvcPortList.SvcPortLevelID AS nvarchar) + ':' + SK_ComputerList.CompName + ':' + CAST(SK_SvcPortList.SvcPortNumber AS nvarchar) AS entry " +
                 "FROM SK_SvcPortList " +
                 "INNER JOIN SK_CompsAndSvcPorts ON SK_CompsAndSvcPorts.SvcPortID = SK_SvcPortList.SvcPortID " +
-                "INNER JOIN SK_ComputerList ON SK_ComputerList.CompID = SK_CompsAndSvcPorts.CompID ORDER BY SK_SvcPortList.SvcPortID"));
+                "INNER JOIN SK_ComputerList ON SK_ComputerList.CompID = SK_CompsAndSvcPorts.CompID ORDER BY SK_SvcPortList.SvcPortID");
         }
 
         /// <summary>"READ,WRITE": the security levels of the requesting computer.</summary>
