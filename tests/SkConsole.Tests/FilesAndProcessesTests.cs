@@ -139,5 +139,17 @@ namespace SkConsole.Tests
             Assert.Equal(2, level);
             site.Sql("DELETE FROM SK_DfEventList WHERE EventID = 4900");
         }
+
+        [Fact]
+        public void LevelNamesAreLoadedAgainAfterAFailedLoad()
+        {
+            FileList.m_LevelList = ProcessList.m_LevelList = null;
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => FileList.InitLevelList("XX"));
+            Assert.Throws<System.Data.SqlClient.SqlException>(() => ProcessList.InitLevelList("XX"));
+            FileList.InitLevelList("EN");
+            ProcessList.InitLevelList("EN");
+            Assert.Equal("Secret", FileList.m_LevelList[2]);
+            Assert.Equal("Secret", ProcessList.m_LevelList[2]);
+        }
     }
 }

@@ -120,6 +120,7 @@ public abstract class Tools
             RegistryKey rkey = rk.OpenSubKey( keyname );
             if ( rkey != null )
             {
+                rkey.Close();
                 rk.DeleteSubKeyTree( keyname );
                 msg += "Key " + keyname + " deleted\n";
             }
@@ -176,8 +177,14 @@ public abstract class Tools
 			string strConnection = ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString;
 			command.Connection = new SqlConnection(strConnection);
 			command.Connection.Open();
-			command.ExecuteNonQuery();
-			command.Connection.Close();
+			try
+			{
+				command.ExecuteNonQuery();
+			}
+			finally
+			{
+				command.Connection.Close();
+			}
         }
         /// <summary>
         /// Executes SqlCommand with connection conn

@@ -237,7 +237,7 @@ public abstract class Agent
         report = report + "установка агента\n";
         try
         {
-            IPAddress[] ip = Dns.GetHostAddresses(Dns.GetHostName());
+            IPAddress[] ip = Array.FindAll(Dns.GetHostAddresses(Dns.GetHostName()), a => a.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork);
             StartInstaller(compname, "install " + compsid + " " + ip[0].ToString(), ref report);
             if (GetInstallerLog(compname, "install", ref log))
             {

@@ -524,8 +524,9 @@ public static class FileList
         {
             language = System.Text.RegularExpressions.Regex.Replace(language ?? "", "[^A-Za-z0-9_]", "");
             SqlCommand cmd = new SqlCommand("SELECT LevelName" + language + " FROM SK_LevelList");
-            m_LevelList = new List<string>();
-            Tools.ExecuteReader_StringList(cmd, "LevelName" + language, m_LevelList);
+            List<string> levelList = new List<string>();
+            Tools.ExecuteReader_StringList(cmd, "LevelName" + language, levelList);
+            m_LevelList = levelList;
         }
     }
 
@@ -629,8 +630,9 @@ public static class ProcessList
         {
             language = System.Text.RegularExpressions.Regex.Replace(language ?? "", "[^A-Za-z0-9_]", "");
             SqlCommand cmd = new SqlCommand("SELECT LevelName" + language + " FROM SK_LevelList");
-            m_LevelList = new List<string>();
-            Tools.ExecuteReader_StringList(cmd, "LevelName" + language, m_LevelList);
+            List<string> levelList = new List<string>();
+            Tools.ExecuteReader_StringList(cmd, "LevelName" + language, levelList);
+            m_LevelList = levelList;
         }
     }
 
