@@ -16,6 +16,9 @@
                     <td style="width: 68px"></td>
                     <td style="width: 80px" align="right"><asp:Button ID="ButtonLogin" runat="server" Text="Вход" Width="80px" OnClick="ButtonLogin_Click" /></td>
                 </tr>
+                <tr>
+                    <td colspan="2" align="left"><asp:Label ID="LabelStatus" runat="server" ForeColor="Red"></asp:Label></td>
+                </tr>
             </table>
         </asp:View>
         <asp:View ID="View2" runat="server">

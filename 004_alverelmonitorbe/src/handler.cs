@@ -4,6 +4,7 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
     protected System.Web.UI.WebControls.Label Label2;
     protected System.Web.UI.WebControls.TextBox TextBoxPassword;
     protected System.Web.UI.WebControls.Button ButtonLogin;
+    protected System.Web.UI.WebControls.Label LabelStatus;
     protected System.Web.UI.WebControls.View View1;
     protected System.Web.UI.WebControls.Button ButtonLogout;
     protected System.Web.UI.WebControls.View View2;
@@ -23,7 +24,7 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
     
     protected void Page_Load(object sender, System.EventArgs e){    
         System.Web.UI.WebControls.Label L2 = ((System.Web.UI.WebControls.Label)(Master.FindControl("Breadcrumb")));
-        if (System.Threading.Thread.CurrentThread.CurrentCulture.Name == "ru-RU") {
+        if (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "ru") {
             Session["Language"] = "RU";
         } else {
             Session["Language"] = "EN";
@@ -44,26 +45,35 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
         System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(SQLQueryText);
         cmd.Parameters.AddWithValue("@AdminName", TextBoxUserName.Text);
         con.Open();
-        cmd.Connection = con;
-        System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader();
-        if (reader.Read() == false) {
-            throw new System.Exception("name or password incorrect");
+        try {
+            cmd.Connection = con;
+            System.Data.SqlClient.SqlDataReader reader = cmd.ExecuteReader();
+            if (reader.Read() == false) {
+                throw new System.Exception("name or password incorrect");
+            }
+            byte[] AdminPasswdSalt = ((byte[])(reader["AdminPasswdSalt"]));
+            byte[] AdminPasswdHash = ((byte[])(reader["AdminPasswdHash"]));
+            if (((TextBoxPassword.Text == "") && (AdminPasswdSalt.Length == 0)) 
+                        || (Tools.Verify(TextBoxPassword.Text, AdminPasswdSalt, AdminPasswdHash) == true)) {
+                Session["AdminID"] = reader["AdminID"];
+                Session["AdminName"] = TextBoxUserName.Text;
+            } else {
+                throw new System.Exception("name or password incorrect");
+            }
+            reader.Close();
+        } finally {
+            con.Close();
         }
-        byte[] AdminPasswdSalt = ((byte[])(reader["AdminPasswdSalt"]));
-        byte[] AdminPasswdHash = ((byte[])(reader["AdminPasswdHash"]));
-        if (((TextBoxPassword.Text == "") && (AdminPasswdSalt.Length == 0)) 
-                    || (Tools.Verify(TextBoxPassword.Text, AdminPasswdSalt, AdminPasswdHash) == true)) {
-            Session["AdminID"] = reader["AdminID"];
-            Session["AdminName"] = TextBoxUserName.Text;
-        } else {
-            throw new System.Exception("name or password incorrect");
-        }
-        reader.Close();
     }
     
     protected void ButtonLogin_Click(object sender, System.EventArgs e){
         System.Collections.ArrayList accessRightIDlist = new System.Collections.ArrayList();
-        Logon();
+        try {
+            Logon();
+        } catch (System.Exception ex) {
+            LabelStatus.Text = ex.Message;
+            return;
+        }
         Tools.UpdateAccessRightID(Session["AdminID"].ToString(), ref accessRightIDlist);
         Session["AccessRightList"] = accessRightIDlist;
         MultiView1.ActiveViewIndex = 1;

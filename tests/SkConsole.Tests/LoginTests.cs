@@ -33,7 +33,8 @@ namespace SkConsole.Tests
             var browser = new Browser(site);
             browser.Get("/Default.aspx");
             Assert.Contains("name or password incorrect", browser.Click("ButtonLogin", "TextBoxUserName", "admin", "TextBoxPassword", "wrong"));
-            Assert.Equal(HttpStatusCode.InternalServerError, browser.Status);
+            Assert.Equal(HttpStatusCode.OK, browser.Status);
+            Assert.Contains("name=\"ctl00$MainContent$TextBoxPassword\"", browser.Page);
             browser.Get("/Default.aspx");
             Assert.Contains("name or password incorrect", browser.Click("ButtonLogin", "TextBoxUserName", "nobody", "TextBoxPassword", ""));
             Assert.Contains("name=\"ctl00$MainContent$TextBoxPassword\"", browser.Get("/Default.aspx"));

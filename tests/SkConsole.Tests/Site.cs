@@ -107,6 +107,7 @@ namespace SkConsole.Tests
         private readonly CookieContainer cookies = new CookieContainer();
         public string Page = "", Path = "";
         public HttpStatusCode Status;
+        public string Language = "en-US";
 
         public Browser(Site site) { this.site = site; }
 
@@ -199,7 +200,7 @@ namespace SkConsole.Tests
                 request.CookieContainer = cookies;
                 request.AllowAutoRedirect = false;
                 request.Timeout = 180000;
-                request.Headers["Accept-Language"] = "en-US";
+                request.Headers["Accept-Language"] = Language;
                 if (body != null)
                 {
                     request.Method = "POST";
