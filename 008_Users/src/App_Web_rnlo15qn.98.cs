@@ -94,7 +94,7 @@ namespace ASP {
             System.Web.UI.WebControls.BoundField @__ctrl = new System.Web.UI.WebControls.BoundField();
             @__ctrl.DataField = "TmplName";
             @__ctrl.ReadOnly = true;
-            @__ctrl.SortExpression = "UTmplName";
+            @__ctrl.SortExpression = "TmplName";
             @__ctrl.HeaderText = System.Convert.ToString(GetGlobalResourceObject("StrResources", "Template"), global::System.Globalization.CultureInfo.CurrentCulture);
             return @__ctrl;
         }

@@ -85,6 +85,10 @@ namespace SkConsole.Tests
         [Fact]
         public void UserAddedByHandAndItsSidUpdatedButAShortSidRefused()
         {
+            var visitor = new Browser(site);
+            visitor.Get("/Users/AddUser.aspx");
+            Assert.Equal("/Default.aspx", visitor.Path);
+
             var browser = site.LoggedIn();
             browser.Get("/Users/AddUser.aspx");
             browser.Click("ButtonAddNewUser", "TextBoxUserName", "Hand Made", "TextBoxUserSid", "S-1-5");
@@ -110,6 +114,9 @@ namespace SkConsole.Tests
             Assert.Equal(2, site.Count("SELECT UserUSB FROM SK_UTmplList WHERE TmplID = @id", "@id", id));
 
             browser.Get("/Users/UTmplList.aspx");
+            browser.PostBack("GridView_UTmplList", Regex.Match(browser.Page, "Sort\\$[^&]*").Value);
+            Assert.Equal(System.Net.HttpStatusCode.OK, browser.Status);
+            Assert.True(browser.Page.IndexOf("<td>0</td><td>Default</td>") < browser.Page.IndexOf("<td>" + id + "</td><td>Engineers</td>"));
             browser.PostBack("GridView_UTmplList", "Select$" + Row(browser, "GridView_UTmplList", "<td>" + id + "</td><td>Engineers</td>"));
             Assert.Contains("value=\"Engineers\"", browser.Page);
             Assert.Contains("<option selected=\"selected\" value=\"1\">Confidential</option>", Regex.Match(browser.Page, "<select name=\"[^\"]*DropDownList_Ual\".*?</select>", RegexOptions.Singleline).Value);
@@ -145,6 +152,21 @@ namespace SkConsole.Tests
             Assert.Contains("Access denied", browser.Get("/Users/Default.aspx"));
             Assert.DoesNotContain("GridView_UserList", browser.Page);
             Assert.Contains("Access denied", browser.Get("/Users/UTmplList.aspx"));
+            browser.Get("/Users/AddUser.aspx");
+            browser.Click("ButtonAddNewUser", "TextBoxUserName", "Not Allowed", "TextBoxUserSid", "S-1-5-21-8-8-8-800");
+            Assert.Contains("Access denied", browser.Page);
+            Assert.Equal(0, site.Count("SELECT COUNT(*) FROM SK_UserList WHERE UserSID = 'S-1-5-21-8-8-8-800'"));
+        }
+
+        [Fact]
+        public void RussianBrowserGetsTheListsInRussian()
+        {
+            var browser = new Browser(site) { Language = "ru-MD" };
+            browser.Get("/Default.aspx");
+            browser.Click("ButtonLogin", "TextBoxUserName", "admin", "TextBoxPassword", "");
+            Assert.Contains(">Синхронизировать с каталогом</option>", browser.Get("/Users/Default.aspx"));
+            Assert.Contains(">Синхронизировать с каталогом</option>", browser.Get("/Computers/Default.aspx"));
+            Assert.Contains(">Секретно</option>", browser.Get("/Users/UTmplList.aspx"));
         }
     }
 }

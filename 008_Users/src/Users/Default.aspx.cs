@@ -94,25 +94,34 @@ public partial class Users_Default : System.Web.UI.Page
 
         SqlConnection sqlConnection = null;
 
-        report = domainName + "\n";
-        report += searchResults.Count.ToString() + "\n";
-        foreach (SearchResult s in searchResults)
+        try
         {
-            int uac = (int)s.Properties["userAccountControl"][0];
-            bool userDisabled = Convert.ToBoolean((uac & 2));
-            System.Security.Principal.SecurityIdentifier sid = new System.Security.Principal.SecurityIdentifier((byte[])s.Properties["ObjectSid"][0],0);
-            string userName = s.Properties["Name"][0].ToString();
-            string userPath = s.Properties["canonicalName"][0].ToString();
-            userPath = userPath.Substring(0, userPath.Length - userName.Length);
+            report = domainName + "\n";
+            report += searchResults.Count.ToString() + "\n";
+            foreach (SearchResult s in searchResults)
+            {
+                int uac = (int)s.Properties["userAccountControl"][0];
+                bool userDisabled = Convert.ToBoolean((uac & 2));
+                System.Security.Principal.SecurityIdentifier sid = new System.Security.Principal.SecurityIdentifier((byte[])s.Properties["ObjectSid"][0],0);
+                string userName = s.Properties["Name"][0].ToString();
+                string userPath = s.Properties["canonicalName"][0].ToString();
+                userPath = userPath.Substring(0, userPath.Length - userName.Length);
 
-            Tools.AddNewUser(userName, userPath, sid.Value, userDisabled, ref sqlConnection);
-            report += userName + " (" + userPath + ")\n";
+                Tools.AddNewUser(userName, userPath, sid.Value, userDisabled, ref sqlConnection);
+                report += userName + " (" + userPath + ")\n";
+            }
+
+            GridView_UserList.DataBind();
         }
-
-        GridView_UserList.DataBind();
-
-        if (sqlConnection != null)
-            sqlConnection.Close();
+        finally
+        {
+            if (sqlConnection != null)
+                sqlConnection.Close();
+            searchResults.Dispose();
+            deSearch.SearchRoot.Dispose();
+            deSearch.Dispose();
+            rootEntry.Dispose();
+        }
     }
 
     protected void AddChangeUserParamToLog(string UserName, string oldTmplID, string newTmplID, string pname)

@@ -86,8 +86,15 @@ public partial class UTmpl_Default : System.Web.UI.Page
         myCommand.Connection = myConnection;
         DataSet DS = new DataSet();
         // check select suuccess
-        int rowCount = myDataAdapter.Fill(DS);
-        myConnection.Close();
+        int rowCount;
+        try
+        {
+            rowCount = myDataAdapter.Fill(DS);
+        }
+        finally
+        {
+            myConnection.Close();
+        }
         if (rowCount == 0)
         {
             throw new Exception("can't fill data set");
