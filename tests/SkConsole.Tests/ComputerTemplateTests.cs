@@ -33,6 +33,9 @@ namespace SkConsole.Tests
             Assert.Equal(1, site.Count("SELECT AgentMode FROM SK_CTmplList WHERE TmplID = @id", "@id", id));
             Assert.Equal(1, site.Count("SELECT CashSettingsON FROM SK_CTmplList WHERE TmplID = @id", "@id", id));
 
+            browser.PostBack("GridView_CTmplList", Regex.Match(browser.Page, "Sort\\$[^&]*").Value);
+            Assert.Equal(System.Net.HttpStatusCode.OK, browser.Status);
+            Assert.True(browser.Page.IndexOf("<td>0</td><td>Default</td>") < browser.Page.IndexOf("<td>" + id + "</td><td>Kiosks</td>"));
             browser.Click("Button_Refresh", "TextBox_NameFilter", "iosk");
             Assert.DoesNotContain("<td>0</td><td>Default</td>", browser.Page);
             SelectRow(browser, id);

@@ -173,7 +173,7 @@ namespace ASP {
             BoundField nameField = new BoundField();
             nameField.DataField = "TmplName";
             nameField.ReadOnly = true;
-            nameField.SortExpression = "CTmplName";
+            nameField.SortExpression = "TmplName";
             nameField.HeaderText = Resource("Template");
             grid.Columns.Add(nameField);
             

@@ -118,24 +118,33 @@ public partial class Computers_Default : System.Web.UI.Page
 
         SqlConnection sqlConnection = null;
 
-        report += domainName + "\n";
-        report += searchResults.Count.ToString() + "\n";
-        foreach (SearchResult s in searchResults)
+        try
         {
-            System.Security.Principal.SecurityIdentifier sid = new System.Security.Principal.SecurityIdentifier((byte[])s.Properties["ObjectSid"][0], 0);
-            string compName = s.Properties["Name"][0].ToString();
-            string compPath = s.Properties["canonicalName"][0].ToString();
-            compPath = compPath.Substring(0, compPath.Length - compName.Length);
-            string os = s.Properties["operatingSystem"].Count > 0 ? s.Properties["operatingSystem"][0].ToString() : "";
+            report += domainName + "\n";
+            report += searchResults.Count.ToString() + "\n";
+            foreach (SearchResult s in searchResults)
+            {
+                System.Security.Principal.SecurityIdentifier sid = new System.Security.Principal.SecurityIdentifier((byte[])s.Properties["ObjectSid"][0], 0);
+                string compName = s.Properties["Name"][0].ToString();
+                string compPath = s.Properties["canonicalName"][0].ToString();
+                compPath = compPath.Substring(0, compPath.Length - compName.Length);
+                string os = s.Properties["operatingSystem"].Count > 0 ? s.Properties["operatingSystem"][0].ToString() : "";
 
-            Tools.AddNewComputer(compName, compPath, os, sid.Value, ref sqlConnection);
-            report += compName + " (" + compPath + ")\n";
+                Tools.AddNewComputer(compName, compPath, os, sid.Value, ref sqlConnection);
+                report += compName + " (" + compPath + ")\n";
+            }
+
+            GridView_CompList.DataBind();
         }
-
-        GridView_CompList.DataBind();
-
-        if (sqlConnection != null)
-            sqlConnection.Close();
+        finally
+        {
+            if (sqlConnection != null)
+                sqlConnection.Close();
+            searchResults.Dispose();
+            deSearch.SearchRoot.Dispose();
+            deSearch.Dispose();
+            rootEntry.Dispose();
+        }
     }
 
     protected void AddChangeCompParamToLog(string CompName, string oldTmplID, string newTmplID, string pname)
