@@ -60,6 +60,29 @@ namespace SkConsole.Tests
         }
 
         [Fact]
+        public void TwoAdministratorsAddAndEditAtOnceEachDoingItsOwnTask()
+        {
+            site.Sql("INSERT INTO SK_AdminList (AdminName, AdminPasswdSalt, AdminPasswdHash) VALUES ('frank', 0x, 0x)");
+            int id = site.Count("SELECT AdminID FROM SK_AdminList WHERE AdminName = 'frank'");
+            var adding = site.LoggedIn();
+            adding.Get("/Settings/Admins.aspx");
+            adding.Click("Button_Save"); // no administrator selected: nothing to save
+            Assert.Equal(System.Net.HttpStatusCode.OK, adding.Status);
+            adding.Click("Button_AddAdmin");
+            var editing = site.LoggedIn();
+            editing.Get("/Settings/Admins.aspx");
+            int row = Regex.Matches(editing.Page.Substring(0, editing.Page.IndexOf("<td>" + id + "</td><td>frank</td>")), "<td>[0-9]+</td><td>").Count;
+            editing.PostBack("GridView_AdminList", "Select$" + row);
+            editing.Click("Button_ChangeAdmin");
+
+            adding.Click("Button_AdminListSave", "TextBox_AdminName", "erin", "TextBox_Password1", "pw", "TextBox_Password2", "pw");
+            Assert.Equal("User erin added", Status(adding, "LabelStatus"));
+            editing.Click("Button_AdminListSave", "TextBox_AdminName", "frank2", "TextBox_Password1", "", "TextBox_Password2", "");
+            Assert.Equal("frank2", site.Sql("SELECT AdminName FROM SK_AdminList WHERE AdminID = @id", "@id", id));
+            Assert.Equal(1, site.Count("SELECT COUNT(*) FROM SK_AdminList WHERE AdminName = 'erin'"));
+        }
+
+        [Fact]
         public void AdministratorRenamedWithNewPasswordThenDeleted()
         {
             site.Sql("INSERT INTO SK_AdminList (AdminName, AdminPasswdSalt, AdminPasswdHash) VALUES ('dave', 0x, 0x)");

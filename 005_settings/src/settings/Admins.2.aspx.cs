@@ -128,6 +128,11 @@ public partial class Settings_Admins : System.Web.UI.Page
                             query = "INSERT INTO [SK_ActionsLog] (LogID, AdminID, ActionMessage) VALUES (@LogID, @AdminID, N'Администратор \"' + @AdminName + N'\" удален из списка администраторов')";
                             break;
                         }
+                    default:
+                        {
+                            query = "INSERT INTO [SK_ActionsLog] (LogID, AdminID, ActionMessage) VALUES (@LogID, @AdminID, N'Administrator \"' + @AdminName + N'\" deleted from the list of administrators')";
+                            break;
+                        }
                 }
 
                 SqlCommand myCommand = new SqlCommand(query, objConnectio);
@@ -361,6 +366,8 @@ public partial class Settings_Admins : System.Web.UI.Page
 
         string SelectedAdminID = GridView_AdminList.SelectedRow.Cells[0].Text;
 
+        CheckBox_RightList.ClearSelection();
+
         if (SelectedAdminID == "1" || SelectedAdminID == Session["SK_AdminID"].ToString())
         {
             Button_DeleteAdmin.Enabled = false;
@@ -428,9 +435,10 @@ public partial class Settings_Admins : System.Web.UI.Page
             string _ConnectionString = ConfigurationManager.ConnectionStrings["skConnectionString"].ConnectionString;
             SqlConnection objConnectio = new SqlConnection(_ConnectionString);
 
-            string query = "SELECT [AdminName] FROM [SK_AdminList]";
+            string query = "SELECT [AdminName] FROM [SK_AdminList] WHERE [AdminID] <> @AdminID";
 
             SqlCommand myCommand = new SqlCommand(query, objConnectio);
+            myCommand.Parameters.AddWithValue("@AdminID", GridView_AdminList.SelectedRow != null ? GridView_AdminList.SelectedRow.Cells[0].Text : "0");
 
             SqlDataReader myDataReader;
 
@@ -443,6 +451,8 @@ public partial class Settings_Admins : System.Web.UI.Page
                 {
                     LabelStatus.Text = Convert.ToString(GetGlobalResourceObject("StrResources", "AdminNameOccupied"));
                     LabelStatus.ForeColor = System.Drawing.Color.Red;
+                    myDataReader.Close();
+                    objConnectio.Close();
                     return;
                 }
             }

@@ -54,7 +54,11 @@ public class Settings_Admins : System.Web.UI.Page, System.Web.SessionState.IRequ
         get { return this.Context.ApplicationInstance; }
     }
 
-    static int TaskIndex; // 0 do nothing, 1 is adding task, 2 is editing task
+    int TaskIndex // 0 do nothing, 1 is adding task, 2 is editing task; kept in the page's own view state
+    {
+        get { return Convert.ToInt32(ViewState["TaskIndex"]); }
+        set { ViewState["TaskIndex"] = value; }
+    }
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -92,13 +96,19 @@ public class Settings_Admins : System.Web.UI.Page, System.Web.SessionState.IRequ
         foreach (ListItem item in CheckBox_RightList.Items)
             item.Selected = false;
 
-        while (dataReader.Read())
+        try
         {
-            int rightID = Convert.ToInt32(dataReader["AccessRightID"]);
-            CheckBox_RightList.Items[rightID - 1].Selected = true; // set the right as enabled according to the id
+            while (dataReader.Read())
+            {
+                int rightID = Convert.ToInt32(dataReader["AccessRightID"]);
+                CheckBox_RightList.Items[rightID - 1].Selected = true; // set the right as enabled according to the id
+            }
         }
-        dataReader.Close();
-        connection.Close();
+        finally
+        {
+            dataReader.Close();
+            connection.Close();
+        }
 
         MultiView1.ActiveViewIndex = 0;
 
@@ -116,6 +126,8 @@ public class Settings_Admins : System.Web.UI.Page, System.Web.SessionState.IRequ
     // save the access rights for the selected administrator
     protected void Button_Save_Click(object sender, EventArgs e)
     {
+        if (GridView_AdminList.SelectedIndex < 0) // no administrator selected
+            return;
         string adminID = GridView_AdminList.Rows[GridView_AdminList.SelectedIndex].Cells[0].Text;
         foreach (ListItem item in CheckBox_RightList.Items)
         {            
@@ -207,6 +219,14 @@ public class Settings_Admins : System.Web.UI.Page, System.Web.SessionState.IRequ
     {
         SqlCommand command = new SqlCommand();
         string adminID = GridView_AdminList.Rows[GridView_AdminList.SelectedIndex].Cells[0].Text;
+        SqlCommand nameCommand = new SqlCommand("SELECT COUNT(*) FROM SK_AdminList WHERE AdminName = @name AND AdminID <> @id");
+        nameCommand.Parameters.AddWithValue("@name", TextBox_AdminName.Text);
+        nameCommand.Parameters.AddWithValue("@id", adminID);
+        if (Tools.ExecuteScalar(nameCommand) > 0) // another admin has this name, warn the admin
+        {
+            LabelStatus.Text = Resources.StrResources.UserExist;
+            return;
+        }
         if (TextBox_Password1.Text == "") // doesnt change the password
         {
             command.CommandText = "UPDATE SK_AdminList SET AdminName = @name WHERE AdminID = @id";

@@ -179,7 +179,7 @@ public partial class Settings_Programs : System.Web.UI.Page
         }
     }
 
-    protected void GridView_NetProgramFileList_RowDeleting(object sender, GridViewDeleteEventArgs e)
+    protected void GridView_NetProgramFileList_RowDeleted(object sender, GridViewDeletedEventArgs e)
     {
         TurnOffNetConfigurator();
     }
@@ -191,7 +191,7 @@ public partial class Settings_Programs : System.Web.UI.Page
     }
 
 
-    protected void GridView_SvcProgramFileList_RowDeleting(object sender, GridViewDeleteEventArgs e)
+    protected void GridView_SvcProgramFileList_RowDeleted(object sender, GridViewDeletedEventArgs e)
     {
         TurnOffNetConfigurator();
     }

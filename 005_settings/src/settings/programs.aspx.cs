@@ -36,6 +36,7 @@ public partial class Settings_Programs : System.Web.UI.Page
             MyInsertCommand.Parameters.AddWithValue("@NetProgramFile", TextBox_NetProgramFile.Text);
             Tools.ExecuteNonQuery(MyInsertCommand);
             GridView_NetProgramFileList.DataBind();
+            LabelStatusNet.Text = "";
         }
         else
         {
@@ -54,6 +55,7 @@ public partial class Settings_Programs : System.Web.UI.Page
             MyInsertCommand.Parameters.AddWithValue("@SvcProgramFile", TextBox_SvcProgramFile.Text);
             Tools.ExecuteNonQuery(MyInsertCommand);
             GridView_SvcProgramFileList.DataBind();
+            LabelStatusSvc.Text = "";
         }
         else
         {

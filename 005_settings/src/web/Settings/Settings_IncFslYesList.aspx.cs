@@ -41,6 +41,7 @@ public class Settings_IncFslYesList : System.Web.UI.Page, System.Web.SessionStat
             myCommand.Parameters.AddWithValue("@SubStringYes", this.TextBox_SubStringYes.Text);
             Tools.ExecuteNonQuery(myCommand);
             GridView_SubStringYesList.DataBind();
+            LabelStatus2.Text = "";
         }
         else
         {
@@ -51,7 +52,7 @@ public class Settings_IncFslYesList : System.Web.UI.Page, System.Web.SessionStat
     protected void GridView_SubStringYesList_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
         string id = GridView_SubStringYesList.Rows[e.RowIndex].Cells[0].Text;
-        SqlCommand myCommand = new SqlCommand("DELETE FROM SK_IncFslYesList WHERE (SubStrYesID = @id AND SubStrYesID > '3')");
+        SqlCommand myCommand = new SqlCommand("DELETE FROM SK_IncFslYesList WHERE (SubStrYesID = @id AND SubStrYesID > '4')");
         myCommand.Parameters.AddWithValue("@id", id);
         Tools.ExecuteNonQuery(myCommand);
     }

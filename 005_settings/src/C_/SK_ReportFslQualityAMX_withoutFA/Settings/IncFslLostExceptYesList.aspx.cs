@@ -37,6 +37,7 @@ public partial class Settings_IncFslExcptYesList : System.Web.UI.Page
             cmd.Parameters.AddWithValue("@SubStringExcptYes", this.TextBox_SubStringExcptYes.Text);
             Tools.ExecuteNonQuery(cmd);
             GridView_SubStringExcptYesList.DataBind();
+            LabelStatus3.Text = "";
         }
         else
         {

@@ -37,6 +37,7 @@ public partial class Settings_IncFslNoList : System.Web.UI.Page
             cmd.Parameters.AddWithValue("@SubStringNo", this.TextBox_SubStringNo.Text);
             Tools.ExecuteNonQuery(cmd);
             GridView_SubStringNo.DataBind();
+            LabelStatus1.Text = "";
         }
         else
         {
