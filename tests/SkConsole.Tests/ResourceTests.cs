@@ -3,11 +3,18 @@ using Xunit;
 
 namespace SkConsole.Tests
 {
+    /// <summary>The resource pages; while they run, the level list has a level whose ID (5) is not its place in the list (3).</summary>
     [Collection("site")]
-    public class ResourceTests
+    public class ResourceTests : System.IDisposable
     {
         private readonly Site site;
-        public ResourceTests(Site site) { this.site = site; }
+        public ResourceTests(Site site)
+        {
+            this.site = site;
+            site.Sql("INSERT INTO SK_LevelList (LevelID, LevelNameEN, LevelNameRU) VALUES (5, 'Top secret', 'Top secret')");
+        }
+
+        public void Dispose() { site.Sql("DELETE FROM SK_LevelList WHERE LevelID = 5"); }
 
         /// <summary>A row of SK_ComputerList for a stand-in computer (the seed computers SRV01 and PC01).</summary>
         private int Computer(string name, string os)
@@ -59,9 +66,9 @@ namespace SkConsole.Tests
             browser.Get("/Resource/SharedFolders.aspx");
             browser.PostBack("CheckBox_ShowHiddenShares", "", "CheckBox_ShowHiddenShares", null);
             browser.Click("Button_NewInfoShare", "DropDownList_InfoShare", "Finance", "TextBox_InfoShare", "\\Reports",
-                "DropDownList_InfoShareLevelList", "2", "TextBox_InfoShareDescription", "Quarterly reports");
+                "DropDownList_InfoShareLevelList", "5", "TextBox_InfoShareDescription", "Quarterly reports");
             int id = site.Count("SELECT InfoShareID FROM SK_InfoShareList WHERE InfoShareName = 'Finance\\Reports'");
-            Assert.Equal(2, site.Count("SELECT InfoShareLevelID FROM SK_InfoShareList WHERE InfoShareID = @id", "@id", id));
+            Assert.Equal(5, site.Count("SELECT InfoShareLevelID FROM SK_InfoShareList WHERE InfoShareID = @id", "@id", id));
             Assert.Equal(comp, site.Count("SELECT CompID FROM SK_CompsAndInfoShares WHERE InfoShareID = @id", "@id", id));
 
             browser.Click("Button_NewInfoShare", "DropDownList_InfoShare", "Finance", "TextBox_InfoShare", "\\Reports");
@@ -72,8 +79,8 @@ namespace SkConsole.Tests
             browser.Get("/Resource/SharedFolders.aspx");
             browser.PostBack("GridView_InfoShare", "Edit$" + Row(browser, "GridView_InfoShare", id));
             browser.PostBack(browser.ButtonNamed("Update"), "", browser.GridField("TextBox_InfoShareName"), "Finance\\Archive",
-                browser.GridField("DropDownList_Levels"), "1", browser.GridField("TextBox_InfoShareDescription"), "Old reports");
-            Assert.Equal("Finance\\Archive|1|Old reports", site.Sql("SELECT InfoShareName || '|' || InfoShareLevelID || '|' || InfoShareDescription FROM SK_InfoShareList WHERE InfoShareID = @id", "@id", id));
+                browser.GridField("DropDownList_Levels"), "5", browser.GridField("TextBox_InfoShareDescription"), "Old reports");
+            Assert.Equal("Finance\\Archive|5|Old reports", site.Sql("SELECT InfoShareName || '|' || InfoShareLevelID || '|' || InfoShareDescription FROM SK_InfoShareList WHERE InfoShareID = @id", "@id", id));
 
             browser.PostBack("GridView_InfoShare", "Delete$" + Row(browser, "GridView_InfoShare", id));
             Assert.Equal(0, site.Count("SELECT COUNT(*) FROM SK_InfoShareList WHERE InfoShareID = @id", "@id", id));
@@ -87,11 +94,11 @@ namespace SkConsole.Tests
             var browser = site.LoggedIn();
             browser.Get("/Resource/InfoPorts.aspx");
             browser.Click("NewInfoPortButton", "DropDownList_Computers2", comp.ToString(), "TextBox_InfoPort", "1433",
-                "DropDownList_InfoPortLevelList", "2", "TextBox_InfoPortDescription", "Database");
+                "DropDownList_InfoPortLevelList", "5", "TextBox_InfoPortDescription", "Database");
             browser.Click("NewInfoPortButton", "DropDownList_Computers2", comp.ToString(), "TextBox_InfoPort", "1434",
                 "DropDownList_InfoPortLevelList", "1", "TextBox_InfoPortDescription", "Browser");
             int id = site.Count("SELECT p.InfoPortID FROM SK_InfoPortList p JOIN SK_CompsAndInfoPorts c ON c.InfoPortID = p.InfoPortID WHERE c.CompID = @c AND InfoPortNumber = 1433", "@c", comp);
-            Assert.Equal(2, site.Count("SELECT InfoPortLevelID FROM SK_InfoPortList WHERE InfoPortID = @id", "@id", id));
+            Assert.Equal(5, site.Count("SELECT InfoPortLevelID FROM SK_InfoPortList WHERE InfoPortID = @id", "@id", id));
 
             browser.Click("NewInfoPortButton", "DropDownList_Computers2", comp.ToString(), "TextBox_InfoPort", "1433");
             Assert.Equal("/Resource/ResourceAlreadyExist.aspx", browser.Path);
@@ -104,8 +111,8 @@ namespace SkConsole.Tests
 
             browser.PostBack("GridViewInfoPort", "Edit$" + Row(browser, "GridViewInfoPort", id));
             browser.PostBack(browser.ButtonNamed("Update"), "", browser.GridField("TextBox_InfoPortNumber"), "1533",
-                browser.GridField("DropDownList_Levels"), "0", browser.GridField("TextBox_InfoPortDescription"), "Moved");
-            Assert.Equal("1533|0|Moved", site.Sql("SELECT InfoPortNumber || '|' || InfoPortLevelID || '|' || InfoPortDescription FROM SK_InfoPortList WHERE InfoPortID = @id", "@id", id));
+                browser.GridField("DropDownList_Levels"), "5", browser.GridField("TextBox_InfoPortDescription"), "Moved");
+            Assert.Equal("1533|5|Moved", site.Sql("SELECT InfoPortNumber || '|' || InfoPortLevelID || '|' || InfoPortDescription FROM SK_InfoPortList WHERE InfoPortID = @id", "@id", id));
             browser.PostBack("GridViewInfoPort", "Delete$" + Row(browser, "GridViewInfoPort", id));
             Assert.Equal(0, site.Count("SELECT COUNT(*) FROM SK_InfoPortList WHERE InfoPortID = @id", "@id", id));
             Assert.Equal(0, site.Count("SELECT COUNT(*) FROM SK_CompsAndInfoPorts WHERE InfoPortID = @id", "@id", id));
@@ -125,17 +132,17 @@ namespace SkConsole.Tests
             Assert.Contains(">SRV01<", Options(browser, "DropDownList_Computers3"));
 
             browser.Click("Button_NewSvcPort", "DropDownList_Computers3", server.ToString(), "TextBox_SvcPort", "8443",
-                "DropDownList_SvcPortLevelList", "1", "TextBox_SvcPortDescription", "Admin web");
+                "DropDownList_SvcPortLevelList", "5", "TextBox_SvcPortDescription", "Admin web");
             int id = site.Count("SELECT p.SvcPortID FROM SK_SvcPortList p JOIN SK_CompsAndSvcPorts c ON c.SvcPortID = p.SvcPortID WHERE c.CompID = @c AND SvcPortNumber = 8443", "@c", server);
-            Assert.Equal("Admin web", site.Sql("SELECT SvcPortDescription FROM SK_SvcPortList WHERE SvcPortID = @id", "@id", id));
+            Assert.Equal("Admin web|5", site.Sql("SELECT SvcPortDescription || '|' || SvcPortLevelID FROM SK_SvcPortList WHERE SvcPortID = @id", "@id", id));
             browser.Click("Button_NewSvcPort", "DropDownList_Computers3", server.ToString(), "TextBox_SvcPort", "8443");
             Assert.Equal("/Resource/ResourceAlreadyExist.aspx", browser.Path);
 
             browser.Get("/Resource/SvcPorts.aspx");
             browser.PostBack("GridView_SvcPort", "Edit$" + Row(browser, "GridView_SvcPort", id));
             browser.PostBack(browser.ButtonNamed("Update"), "", browser.GridField("TextBox_SvcPortNumber"), "9443",
-                browser.GridField("DropDownList_Levels"), "2", browser.GridField("TextBox_SvcPortDescription"), "Console");
-            Assert.Equal("9443|2|Console", site.Sql("SELECT SvcPortNumber || '|' || SvcPortLevelID || '|' || SvcPortDescription FROM SK_SvcPortList WHERE SvcPortID = @id", "@id", id));
+                browser.GridField("DropDownList_Levels"), "5", browser.GridField("TextBox_SvcPortDescription"), "Console");
+            Assert.Equal("9443|5|Console", site.Sql("SELECT SvcPortNumber || '|' || SvcPortLevelID || '|' || SvcPortDescription FROM SK_SvcPortList WHERE SvcPortID = @id", "@id", id));
             browser.PostBack("GridView_SvcPort", "Delete$" + Row(browser, "GridView_SvcPort", id));
             Assert.Equal(0, site.Count("SELECT COUNT(*) FROM SK_SvcPortList WHERE SvcPortID = @id", "@id", id));
             Assert.Equal(0, site.Count("SELECT COUNT(*) FROM SK_CompsAndSvcPorts WHERE SvcPortID = @id", "@id", id));

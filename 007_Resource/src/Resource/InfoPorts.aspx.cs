@@ -108,7 +108,7 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
             string InfoPortID = GridViewInfoPort.Rows[e.RowIndex].Cells[0].Text;
             
             sqlUpdateInfoPort.Parameters.AddWithValue("@resVal", TextBoxInfoPortNumber.Text);
-            sqlUpdateInfoPort.Parameters.AddWithValue("@levelID", DropDown_Levels.SelectedIndex);
+            sqlUpdateInfoPort.Parameters.AddWithValue("@levelID", Convert.ToInt32(DropDown_Levels.SelectedValue));
             sqlUpdateInfoPort.Parameters.AddWithValue("@resDescr", TextBoxInfoPortDescription.Text);
             sqlUpdateInfoPort.Parameters.AddWithValue("@resID", InfoPortID);
 
@@ -148,8 +148,11 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
                 objTrans.Rollback(); //откатываем транзакцию
             throw new Exception(ex.Message);
         }
-        if (objConnectionPtr != null)
-            objConnectionPtr.Close();
+        finally
+        {
+            if (objConnectionPtr != null)
+                objConnectionPtr.Close();
+        }
     }
 
     protected bool FindPortResource(String id, String number)
@@ -189,7 +192,7 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
             "VALUES(@port, @level, @descr)\n SELECT SCOPE_IDENTITY()";
 
         sqlCommand_CreateSvcPort.Parameters.AddWithValue("@port", TextBox_InfoPort.Text);
-        sqlCommand_CreateSvcPort.Parameters.AddWithValue("@level", DropDownList_InfoPortLevelList.SelectedIndex);
+        sqlCommand_CreateSvcPort.Parameters.AddWithValue("@level", Convert.ToInt32(DropDownList_InfoPortLevelList.SelectedValue));
         sqlCommand_CreateSvcPort.Parameters.AddWithValue("@descr", TextBox_InfoPortDescription.Text);
 
         SqlConnection objConnection = null;
@@ -220,8 +223,11 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
                 objTrans.Rollback(); //откатываем транзакцию
             throw new Exception(ex.Message);
         }
-        if (objConnection != null)
-            objConnection.Close();
+        finally
+        {
+            if (objConnection != null)
+                objConnection.Close();
+        }
     }
     protected void GridViewInfoPort_RowDataBound(object sender, GridViewRowEventArgs e)
     {
@@ -239,7 +245,8 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
     }
     protected void ButtonApplyInfoPortPageSize_Click(object sender, EventArgs e)
     {
-        int InfoPortPageSize = Convert.ToInt32(TextBoxInfoPortPageSize.Text);
+        int InfoPortPageSize;
+        int.TryParse(TextBoxInfoPortPageSize.Text, out InfoPortPageSize);
         if (InfoPortPageSize > 0)
         {
             Session["InfoPortPageSize"] = InfoPortPageSize;

@@ -155,7 +155,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
             string resID = gv.Rows[e.RowIndex].Cells[0].Text;
             string resVal = TextBox_InfoShare.Text;
             string resDescr = TextBox_InfoShareDescription.Text;
-            int resLevelIndex = DropDownListLevels.SelectedIndex;
+            int resLevelID = Convert.ToInt32(DropDownListLevels.SelectedValue);
 
             sqlComm.CommandText = "UPDATE SK_InfoShareList " +
                                   "SET InfoShareName = @resVal, " +
@@ -163,7 +163,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
                                   "InfoShareDescription = @resDescr " +
                                   "WHERE InfoShareID = @resID";
             sqlComm.Parameters.AddWithValue("@resVal", resVal);
-            sqlComm.Parameters.AddWithValue("@levelID", resLevelIndex);
+            sqlComm.Parameters.AddWithValue("@levelID", resLevelID);
             sqlComm.Parameters.AddWithValue("@resDescr", resDescr);
             sqlComm.Parameters.AddWithValue("@resID", resID);
             Tools.ExecuteNonQuery(sqlComm);
@@ -201,8 +201,10 @@ public class Resource_SharedFolders : System.Web.UI.Page
             if (trans != null) trans.Rollback();
             throw new Exception(ex.Message);
         }
-
-        if (conn != null) conn.Close();
+        finally
+        {
+            if (conn != null) conn.Close();
+        }
     }
 
     protected bool FindShareResource(string id, string share) {
@@ -240,7 +242,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
                                  "SELECT SCOPE_IDENTITY()";
 
         sqlCommand.Parameters.AddWithValue("@share", share);
-        sqlCommand.Parameters.AddWithValue("@level", DropDownList_InfoShareLevelList.SelectedIndex);
+        sqlCommand.Parameters.AddWithValue("@level", Convert.ToInt32(DropDownList_InfoShareLevelList.SelectedValue));
         sqlCommand.Parameters.AddWithValue("@descr", TextBox_InfoShareDescription.Text);
 
         System.Data.SqlClient.SqlConnection conn = null;
@@ -269,8 +271,9 @@ public class Resource_SharedFolders : System.Web.UI.Page
             if (trans != null) trans.Rollback();
             throw new Exception(ex.Message);
         }
-
-        if (conn != null) conn.Close();
+        finally {
+            if (conn != null) conn.Close();
+        }
     }
 
     protected void GridView_InfoShare_RowDataBound(object sender, GridViewRowEventArgs e)

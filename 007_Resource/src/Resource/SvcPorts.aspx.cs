@@ -107,7 +107,7 @@ public partial class Resource_SvcPorts : System.Web.UI.Page
             string SvcPortID = GridView_SvcPort.Rows[e.RowIndex].Cells[0].Text;
             
             sqlCommand_UpdateSvcPort.Parameters.AddWithValue("@resVal", TextBox_SvcPortNumber.Text);
-            sqlCommand_UpdateSvcPort.Parameters.AddWithValue("@levelID", DropDownList_Levels.SelectedIndex);
+            sqlCommand_UpdateSvcPort.Parameters.AddWithValue("@levelID", Convert.ToInt32(DropDownList_Levels.SelectedValue));
             sqlCommand_UpdateSvcPort.Parameters.AddWithValue("@resDescr", TextBox_SvcPortDescription.Text);
             sqlCommand_UpdateSvcPort.Parameters.AddWithValue("@resID", SvcPortID);
 
@@ -147,8 +147,11 @@ public partial class Resource_SvcPorts : System.Web.UI.Page
                 objTrans.Rollback(); //откатываем транзакцию
             throw new Exception(ex.Message);
         }
-        if (objConnection != null)
-            objConnection.Close();
+        finally
+        {
+            if (objConnection != null)
+                objConnection.Close();
+        }
     }
 
     protected bool FindPortResource(String id, String number)
@@ -188,7 +191,7 @@ public partial class Resource_SvcPorts : System.Web.UI.Page
             "VALUES(@port, @level, @descr)\n SELECT SCOPE_IDENTITY()";
 
         sqlCommand_CreateSvcPort.Parameters.AddWithValue("@port", TextBox_SvcPort.Text);
-        sqlCommand_CreateSvcPort.Parameters.AddWithValue("@level", DropDownList_SvcPortLevelList.SelectedIndex);
+        sqlCommand_CreateSvcPort.Parameters.AddWithValue("@level", Convert.ToInt32(DropDownList_SvcPortLevelList.SelectedValue));
         sqlCommand_CreateSvcPort.Parameters.AddWithValue("@descr", TextBox_SvcPortDescription.Text);
 
         SqlConnection objConnection = null;
@@ -219,8 +222,11 @@ public partial class Resource_SvcPorts : System.Web.UI.Page
                 objTrans.Rollback(); //откатываем транзакцию
             throw new Exception(ex.Message);
         }
-        if (objConnection != null)
-            objConnection.Close();
+        finally
+        {
+            if (objConnection != null)
+                objConnection.Close();
+        }
     }
     protected void GridView_SvcPort_RowDataBound(object sender, GridViewRowEventArgs e)
     {
@@ -238,7 +244,8 @@ public partial class Resource_SvcPorts : System.Web.UI.Page
     }
     protected void Button_ApplySvcPortPageSize_Click(object sender, EventArgs e)
     {
-        int SvcPortPageSize = Convert.ToInt32(TextBox_SvcPortPageSize.Text);
+        int SvcPortPageSize;
+        int.TryParse(TextBox_SvcPortPageSize.Text, out SvcPortPageSize);
         if (SvcPortPageSize > 0)
         {
             Session["SvcPortPageSize"] = SvcPortPageSize;
