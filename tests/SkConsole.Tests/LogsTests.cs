@@ -38,12 +38,16 @@ namespace SkConsole.Tests
             site.Sql("INSERT INTO SK_FsfEventList VALUES ('2026-12-02 09:15:00', 'DATA-PC', 0, 'ann', 'word.exe', 'C:\\plan.docx', 1002, 2)");
             site.Sql("INSERT INTO SK_NfEventList VALUES ('2026-12-02 10:00:00', 'DATA-PC', 1, 'bob', 'chrome.exe', '192.0.2.5', 443, 2004, 1)");
             site.Sql("INSERT INTO SK_PrnEventList VALUES ('2026-12-02 11:00:00', 'DATA-PC', 0, 'ann', 'word.exe', 'plan.docx', 5001, 2)");
+            site.Sql("INSERT INTO SK_FsfEventList VALUES ('2026-12-10 08:00:00', 'DATA-PC', 0, 'ann', 'word.exe', 'C:\\later.docx', 1002, 2)");
             var browser = site.LoggedIn();
             browser.Get("/Logs/Default.aspx?view=1");
             string text = Text(browser, "TextBox_DataEventList");
             Assert.Contains("02 Dec 2026 09:15:00\nComputer: DATA-PC, agent mode: 0\nUser: ann\nword.exe\nOpen of C:\\plan.docx (Secret) denied: the user level is lower", text);
             Assert.Contains("Connection to 192.0.2.5:443 (Confidential) denied: the computer level is lower", text);
             Assert.Contains("Document plan.docx (Secret) printed", text);
+            // newest first
+            Assert.True(text.IndexOf("10 Dec 2026 08:00:00") < text.IndexOf("02 Dec 2026 11:00:00"));
+            Assert.True(text.IndexOf("02 Dec 2026 11:00:00") < text.IndexOf("02 Dec 2026 09:15:00"));
 
             browser.Click("Button_UpdateEvent", "CheckBox_Fsf", null, "CheckBox_Prn", null);
             text = Text(browser, "TextBox_DataEventList");
@@ -130,6 +134,10 @@ namespace SkConsole.Tests
             Assert.Contains("Access denied", browser.Get("/Logs/Default.aspx?view=3"));
             Assert.Contains("Button_ClearSettingsEvent", browser.Get("/Logs/Default.aspx?view=4"));
             Assert.Contains("disabled=\"disabled\"", Regex.Match(browser.Page, "<input[^>]*Button_ClearSettingsEvent[^>]*>").Value);
+            Tools.AddChangeToLog("Kept Log", "user", "UalID", "0", "1", "admin");
+            browser.Click("Button_ClearSettingsEvent");
+            Assert.Equal(1, site.Count("SELECT COUNT(*) FROM SK_SettingsEventList WHERE ObjName = 'Kept Log'"));
+            site.Sql("DELETE FROM SK_SettingsEventList WHERE ObjName = 'Kept Log'");
         }
     }
 }

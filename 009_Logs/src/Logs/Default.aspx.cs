@@ -139,9 +139,9 @@ public class Logs_Default : System.Web.UI.Page
         else
             MultiView1.ActiveViewIndex = 5; // no access
 
-        GridView_LogonEventList.PageSize = s_nLogonEventPageSize;
-        GridView_AgentGuardEventList.PageSize = s_nGuardEventPageSize;
-        GridView_SettingsEventList.PageSize = s_nSettingsEventPageSize;
+        GridView_LogonEventList.PageSize = Session["LogonEventPageSize"] != null ? (int)Session["LogonEventPageSize"] : s_nLogonEventPageSize;
+        GridView_AgentGuardEventList.PageSize = Session["GuardEventPageSize"] != null ? (int)Session["GuardEventPageSize"] : s_nGuardEventPageSize;
+        GridView_SettingsEventList.PageSize = Session["SettingsEventPageSize"] != null ? (int)Session["SettingsEventPageSize"] : s_nSettingsEventPageSize;
     }
 
     protected void CreateConditionString(ref string condition)
@@ -194,7 +194,12 @@ public class Logs_Default : System.Web.UI.Page
     {
         int timecount = 1;
         string condition = "";
-        SortedList<string, string> slist = new SortedList<string, string>();
+        // newest first: the keys begin with the event time as dd mon yyyy hh:mi:ss
+        SortedList<string, string> slist = new SortedList<string, string>(Comparer<string>.Create((a, b) =>
+        {
+            int order = ParseEventTime(b).CompareTo(ParseEventTime(a));
+            return order != 0 ? order : string.CompareOrdinal(a, b);
+        }));
         
         CreateConditionString(ref condition);
 
@@ -220,6 +225,14 @@ public class Logs_Default : System.Web.UI.Page
 
     }
 
+    private static DateTime ParseEventTime(string key)
+    {
+        DateTime time;
+        DateTime.TryParseExact(key.Length > 20 ? key.Substring(0, 20) : key, "dd MMM yyyy HH:mm:ss",
+            System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out time);
+        return time;
+    }
+
     protected void Button_UpdateEvent_Click(object sender, EventArgs e)
     {
     }
@@ -232,6 +245,8 @@ public class Logs_Default : System.Web.UI.Page
 
     protected void Button_ClearFsfEvent_Click(object sender, EventArgs e)
     {
+        if (!Tools.CheckAccessRight(4, (ArrayList)Session["AccessRightList"]))
+            return;
         Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_FsfEventList WHERE (EventID > 1000) AND (EventID < 2000)"));
         Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_ShEventList WHERE (EventID = 3006) OR (EventID = 3007)"));
         TextBox_DataEventList.Text = "";
@@ -239,30 +254,40 @@ public class Logs_Default : System.Web.UI.Page
 
     protected void Button_ClearNfEvent_Click(object sender, EventArgs e)
     {
+        if (!Tools.CheckAccessRight(4, (ArrayList)Session["AccessRightList"]))
+            return;
         Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_NfEventList WHERE (EventID > 2000) AND (EventID < 3000)"));
         TextBox_DataEventList.Text = "";
     }
 
     protected void Button_ClearPrnEvent_Click(object sender, EventArgs e)
     {
+        if (!Tools.CheckAccessRight(4, (ArrayList)Session["AccessRightList"]))
+            return;
         Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_PrnEventList WHERE (EventID > 5000) AND (EventID < 6000)"));
         TextBox_DataEventList.Text = "";
     }
 
     protected void Button_ClearDfEvent_Click(object sender, EventArgs e)
     {
+        if (!Tools.CheckAccessRight(4, (ArrayList)Session["AccessRightList"]))
+            return;
         Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_DfEventList WHERE (EventID > 4000) AND (EventID < 5000)"));
         TextBox_DfEventList.Text = "";
     }
 
     protected void Button_ClearGuardEvent_Click(object sender, EventArgs e)
     {
+        if (!Tools.CheckAccessRight(6, (ArrayList)Session["AccessRightList"]))
+            return;
         Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_ShEventList WHERE (EventID > 3000) AND (EventID < 4000) AND (EventID != 3006) AND (EventID != 3007)"));
         GridView_AgentGuardEventList.DataBind();
     }
 
     protected void Button_ClearSettingsEvent_Click(object sender, EventArgs e)
     {
+        if (!Tools.CheckAccessRight(5, (ArrayList)Session["AccessRightList"]))
+            return;
         Tools.ExecuteNonQuery(new SqlCommand("DELETE FROM SK_SettingsEventList"));
         GridView_SettingsEventList.DataBind();
     }
@@ -311,50 +336,55 @@ public class Logs_Default : System.Web.UI.Page
 
         sqlreader = cmd.ExecuteReader();
 
-        while (sqlreader.Read())
+        try
         {
-            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-            string s1, s2;
-            s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-            s2 = System.Convert.ToString(sqlreader["ResName"]);
-            string fslName = System.Convert.ToString(sqlreader["Fsl"]);
-            string localtime = System.Convert.ToString(sqlreader["Time"]);
-            string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
-            sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
-            sTemp += sqlreader["ProcName"] + Environment.NewLine;
-
-            switch (eventId)
+            while (sqlreader.Read())
             {
-                case 1001:
-                case 1002:
-                case 1003:
-                case 1006:
-                case 1007:
-                case 1008:
-                case 1009:
-                case 1010:
-                case 1011:
-                case 1012:
-                case 1013:
-                case 1014:
-                case 1015:
-                case 1016:
-                case 1017:
-                case 1018:
-                    sTemp += String.Format(s1, s2, fslName) + Environment.NewLine;
-                    break;
+                Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+                string s1, s2;
+                s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+                s2 = System.Convert.ToString(sqlreader["ResName"]);
+                string fslName = System.Convert.ToString(sqlreader["Fsl"]);
+                string localtime = System.Convert.ToString(sqlreader["Time"]);
+                string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+                sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+                sTemp += sqlreader["ProcName"] + Environment.NewLine;
 
-                case 1004:
-                case 1005:
-                default:
-                    sTemp += "Error !!! Message not found !!!";
-                    break;
+                switch (eventId)
+                {
+                    case 1001:
+                    case 1002:
+                    case 1003:
+                    case 1006:
+                    case 1007:
+                    case 1008:
+                    case 1009:
+                    case 1010:
+                    case 1011:
+                    case 1012:
+                    case 1013:
+                    case 1014:
+                    case 1015:
+                    case 1016:
+                    case 1017:
+                    case 1018:
+                        sTemp += String.Format(s1, s2, fslName) + Environment.NewLine;
+                        break;
+
+                    case 1004:
+                    case 1005:
+                    default:
+                        sTemp += "Error !!! Message not found !!!";
+                        break;
+                }
+                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
             }
-            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
         }
-
-        sqlreader.Close();
-        cmd.Connection.Close();
+        finally
+        {
+            sqlreader.Close();
+            cmd.Connection.Close();
+        }
     }
 
     protected void GetShDataEvent(string condition, ref int timecount, ref SortedList<string, string> slist)
@@ -378,31 +408,36 @@ public class Logs_Default : System.Web.UI.Page
 
         sqlreader = cmd.ExecuteReader();
 
-        while (sqlreader.Read())
+        try
         {
-            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-            string localtime = System.Convert.ToString(sqlreader["Time"]);
-            string procName = System.Convert.ToString(sqlreader["ProcName"]);
-            string sTemp = String.Format(Resources.StrResources.ComputerName, sqlreader["CompName"], Environment.NewLine);
-
-            switch (eventId)
+            while (sqlreader.Read())
             {
-                case 3006:
-                case 3007:
-                case 3008:
-                    sTemp += String.Format(s1, procName) + Environment.NewLine;
-                    break;
+                Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+                string localtime = System.Convert.ToString(sqlreader["Time"]);
+                string procName = System.Convert.ToString(sqlreader["ProcName"]);
+                string sTemp = String.Format(Resources.StrResources.ComputerName, sqlreader["CompName"], Environment.NewLine);
 
-                default:
-                    sTemp += "Error !!! Message not found !!!";
-                    break;
+                switch (eventId)
+                {
+                    case 3006:
+                    case 3007:
+                    case 3008:
+                        sTemp += String.Format(s1, procName) + Environment.NewLine;
+                        break;
+
+                    default:
+                        sTemp += "Error !!! Message not found !!!";
+                        break;
+                }
+                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
             }
-            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
         }
-
-        sqlreader.Close();
-        cmd.Connection.Close();
+        finally
+        {
+            sqlreader.Close();
+            cmd.Connection.Close();
+        }
     }
     
     protected void GetNfEvent(string condition, ref int timecount, ref SortedList<string, string> slist)
@@ -429,39 +464,44 @@ public class Logs_Default : System.Web.UI.Page
 
         sqlreader = cmd.ExecuteReader();
 
-        while (sqlreader.Read())
+        try
         {
-            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-            string s2 = System.Convert.ToString(sqlreader["DstAddr"]);
-            string s3 = System.Convert.ToString(sqlreader["DstPort"]);
-            string toLevelName = System.Convert.ToString(sqlreader["ToLevel"]);
-            string localtime = System.Convert.ToString(sqlreader["Time"]);
-            string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
-            sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
-            sTemp += sqlreader["ProcName"] + Environment.NewLine;
-
-            switch (eventId)
+            while (sqlreader.Read())
             {
-                case 2001:
-                case 2004:
-                case 2005:
-                    sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
-                    break;
+                Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+                string s2 = System.Convert.ToString(sqlreader["DstAddr"]);
+                string s3 = System.Convert.ToString(sqlreader["DstPort"]);
+                string toLevelName = System.Convert.ToString(sqlreader["ToLevel"]);
+                string localtime = System.Convert.ToString(sqlreader["Time"]);
+                string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+                sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+                sTemp += sqlreader["ProcName"] + Environment.NewLine;
 
-                case 2003:
-                    sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
-                    break;
+                switch (eventId)
+                {
+                    case 2001:
+                    case 2004:
+                    case 2005:
+                        sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
+                        break;
 
-                default:
-                    sTemp += "Error !!! Message not found !!!";
-                    break;
+                    case 2003:
+                        sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
+                        break;
+
+                    default:
+                        sTemp += "Error !!! Message not found !!!";
+                        break;
+                }
+                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
             }
-            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
         }
-
-        sqlreader.Close();
-        cmd.Connection.Close();
+        finally
+        {
+            sqlreader.Close();
+            cmd.Connection.Close();
+        }
     }
     
     protected void GetPrinterEvent(string condition, ref int timecount, ref SortedList<string, string> slist)
@@ -489,36 +529,41 @@ public class Logs_Default : System.Web.UI.Page
 
         sqlreader = cmd.ExecuteReader();
 
-        while (sqlreader.Read())
+        try
         {
-            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-            string s2 = System.Convert.ToString(sqlreader["DocName"]);
-            string levelName = System.Convert.ToString(sqlreader["Level"]);
-            string localtime = System.Convert.ToString(sqlreader["Time"]);
-            string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
-            sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
-            sTemp += sqlreader["ProcName"] + Environment.NewLine;
-
-            switch (eventId)
+            while (sqlreader.Read())
             {
-                case 5001:
-                    sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
-                    break;
+                Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+                string s2 = System.Convert.ToString(sqlreader["DocName"]);
+                string levelName = System.Convert.ToString(sqlreader["Level"]);
+                string localtime = System.Convert.ToString(sqlreader["Time"]);
+                string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+                sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+                sTemp += sqlreader["ProcName"] + Environment.NewLine;
 
-                case 5002:
-                    sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
-                    break;
+                switch (eventId)
+                {
+                    case 5001:
+                        sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
+                        break;
 
-                default:
-                    sTemp += "Error !!! Message not found !!!";
-                    break;
+                    case 5002:
+                        sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
+                        break;
+
+                    default:
+                        sTemp += "Error !!! Message not found !!!";
+                        break;
+                }
+                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
             }
-            AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
         }
-
-        sqlreader.Close();
-        cmd.Connection.Close();
+        finally
+        {
+            sqlreader.Close();
+            cmd.Connection.Close();
+        }
     }
 
     protected void FillDfEvent()
@@ -547,61 +592,69 @@ public class Logs_Default : System.Web.UI.Page
 
 
 
-        while (sqlreader.Read())
+        try
         {
-            Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-            string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-            string levelName = System.Convert.ToString(sqlreader["Level"]);
-            string text = sqlreader["Time"] + Environment.NewLine;
-            text += String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
-            text += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
-            text += sqlreader["ProcName"] + Environment.NewLine;
-
-            switch (eventId)
+            while (sqlreader.Read())
             {
-                case 4001:
-                    text += String.Format(s1, levelName) + Environment.NewLine;
-                    break;
+                Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
+                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+                string levelName = System.Convert.ToString(sqlreader["Level"]);
+                string text = sqlreader["Time"] + Environment.NewLine;
+                text += String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+                text += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+                text += sqlreader["ProcName"] + Environment.NewLine;
 
-                default:
-                    text += "Error !!! Message not found !!!";
-                    break;
+                switch (eventId)
+                {
+                    case 4001:
+                        text += String.Format(s1, levelName) + Environment.NewLine;
+                        break;
+
+                    default:
+                        text += "Error !!! Message not found !!!";
+                        break;
+                }
+                TextBox_DfEventList.Text += text + Environment.NewLine;
             }
-            TextBox_DfEventList.Text += text + Environment.NewLine;
         }
-
-        sqlreader.Close();
-        SqlCmd.Connection.Close();
+        finally
+        {
+            sqlreader.Close();
+            SqlCmd.Connection.Close();
+        }
     }
     protected void Button_ApplyLogonEventPageSize_Click(object sender, EventArgs e)
     {
-        int PageSize = System.Convert.ToInt32(TextBox_LogonEventPageSize.Text);
+        int PageSize;
+        int.TryParse(TextBox_LogonEventPageSize.Text, out PageSize);
         if (PageSize > 0)
         {
-            s_nLogonEventPageSize = PageSize;
-            GridView_LogonEventList.PageSize = s_nLogonEventPageSize;
+            Session["LogonEventPageSize"] = PageSize;
+            GridView_LogonEventList.PageSize = PageSize;
             GridView_LogonEventList.DataBind();
         }
     }
 
     protected void Button_ApplyGuardEventPageSize_Click(object sender, EventArgs e)
     {
-        int PageSize = System.Convert.ToInt32(TextBox_GuardEventPageSize.Text);
+        int PageSize;
+        int.TryParse(TextBox_GuardEventPageSize.Text, out PageSize);
         if (PageSize > 0)
         {
-            s_nGuardEventPageSize = PageSize;
-            GridView_AgentGuardEventList.PageSize = s_nGuardEventPageSize;
+            Session["GuardEventPageSize"] = PageSize;
+            GridView_AgentGuardEventList.PageSize = PageSize;
             GridView_AgentGuardEventList.DataBind();
         }
     }
 
     protected void Button_ApplySettingsEventPageSize_Click(object sender, EventArgs e)
     {
-        int PageSize = System.Convert.ToInt32(TextBox_SettingsEventPageSize.Text);
+        int PageSize;
+        int.TryParse(TextBox_SettingsEventPageSize.Text, out PageSize);
         if (PageSize > 0)
         {
-            s_nSettingsEventPageSize = PageSize;
-            GridView_SettingsEventList.PageSize = s_nSettingsEventPageSize;
+            Session["SettingsEventPageSize"] = PageSize;
+            GridView_SettingsEventList.PageSize = PageSize;
             GridView_SettingsEventList.DataBind();
         }
     }
