@@ -64,7 +64,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
                                     " FROM SK_LevelList";
         DropDownList_InfoShareLevelList.DataTextField = "LevelName" + Session["Language"].ToString();
 
-        Button_NewInfoShare.Enabled = Tools.CheckAccessRight((int)Tools.AccessRightList.componentsmodify, (ArrayList)Session["AccessRightList"]);
+        Button_NewInfoShare.Enabled = Tools.CheckAccessRight((int)Tools.AccessRightList.SharedFoldersModify, (ArrayList)Session["AccessRightList"]);
 
         if (Session["InfoSharePageSize"] == null || Convert.ToInt32(Session["InfoSharePageSize"]) == 0) {//если страница запускается впервые (осуществляется вход в режим сетевых ресурсов)
             GridView_InfoShare.PageSize = 20;
@@ -280,8 +280,8 @@ public class Resource_SharedFolders : System.Web.UI.Page
     {
         if (e.Row.DataItem != null)
         {
-            if (e.Row.Cells[5].Controls.Count > 0) e.Row.Cells[5].Controls[0].Visible = Tools.CheckAccessRight((int)Tools.AccessRightList.componentsmodify, (ArrayList)Session["AccessRightList"]);
-            if (e.Row.Cells[6].Controls.Count > 0) e.Row.Cells[6].Controls[0].Visible = Tools.CheckAccessRight((int)Tools.AccessRightList.componentsmodify, (ArrayList)Session["AccessRightList"]);
+            if (e.Row.Cells[5].Controls.Count > 0) e.Row.Cells[5].Controls[0].Visible = Tools.CheckAccessRight((int)Tools.AccessRightList.SharedFoldersModify, (ArrayList)Session["AccessRightList"]);
+            if (e.Row.Cells[6].Controls.Count > 0) e.Row.Cells[6].Controls[0].Visible = Tools.CheckAccessRight((int)Tools.AccessRightList.SharedFoldersModify, (ArrayList)Session["AccessRightList"]);
         }
 
     }

@@ -666,18 +666,18 @@ public static class ProcessList
 
         try
         {
-            List<SkInterop.PROCESS_LIST_ENTRY> ProcessList = new List<SkInterop.PROCESS_LIST_ENTRY>();
+            List<SkInterop.PROCESS_LIST_ENTRY> processList = new List<SkInterop.PROCESS_LIST_ENTRY>();
 
-            SkInterop.GetProcessList(CompName, ProcessList);
+            SkInterop.GetProcessList(CompName, processList);
 
             // 프로세스 리스트 소트
-            ProcessList.Sort(CompareProcessEntry);
+            processList.Sort(CompareProcessEntry);
 
-            for (int i = 0; i < ProcessList.Count; i++)
+            for (int i = 0; i < processList.Count; i++)
             {
-                procValues[0] = ProcessList[i].name;
-                procValues[1] = m_LevelList[(ProcessList[i].level < 0) ? 0 : ProcessList[i].level];
-                procValues[2] = ProcessList[i].level;
+                procValues[0] = processList[i].name;
+                procValues[1] = m_LevelList[(processList[i].level < 0) ? 0 : processList[i].level];
+                procValues[2] = processList[i].level;
 
                 table.Rows.Add(procValues);
             }

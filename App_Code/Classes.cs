@@ -46,7 +46,7 @@ public abstract class Tools
             string strCommand = "SELECT AccessRightID FROM SK_AdminRoleList WHERE AdminID = @AdminID";
             SqlConnection conn = new SqlConnection(strConnection);
             SqlCommand cmd = new SqlCommand(strCommand);
-            cmd.Parameters.AddWithValue("@AdminID", (object)SessionAdminID ?? string.Empty);
+            cmd.Parameters.AddWithValue("@AdminID", SessionAdminID ?? string.Empty);
 
             conn.Open();
             cmd.Connection = conn;
@@ -308,8 +308,7 @@ public abstract class Tools
 			}
 
 			command.Connection = conn;
-			int i = Convert.ToInt32(command.ExecuteScalar());
-			return i;
+			return Convert.ToInt32(command.ExecuteScalar());
         }
 
         /// <summary>
@@ -333,8 +332,7 @@ public abstract class Tools
             }
             command.Connection = conn;
             command.Transaction = trans;
-            int i = Convert.ToInt32(command.ExecuteScalar());
-            return i;
+            return Convert.ToInt32(command.ExecuteScalar());
         }
         /// <summary>
         /// Adds new entry into change log
@@ -384,8 +382,8 @@ public abstract class Tools
                 "@UserSID");
             cmd.Parameters.AddWithValue("@UserSID", UserSid);
 
-            int hetsk_userID = Tools.ExecuteScalar(cmd);
-            if (hetsk_userID > 0)
+            int userCount = Tools.ExecuteScalar(cmd);
+            if (userCount > 0)
             {
                 // user exists; updating info
                 SqlCommand cmd1 = new SqlCommand("UPDATE SK_UserList SET UserName = @UserName, UserPath = " +
@@ -433,8 +431,8 @@ public abstract class Tools
                 "@CompSID");
             cmd.Parameters.AddWithValue("@CompSID", CompSid);
 
-            int hetsk_compid = Tools.ExecuteScalar(cmd);
-            if (hetsk_compid > 0)
+            int compCount = Tools.ExecuteScalar(cmd);
+            if (compCount > 0)
             {
                 // computer exists; updating info
                 SqlCommand cmd1 = new SqlCommand("UPDATE SK_ComputerList SET CompName = @CompName, " +
@@ -487,11 +485,11 @@ public abstract class Tools
         /// <param name="levelID">level id</param>
         public static void GetLevel(string table, string idname, int idval, ref int levelID)
         {
-            string stockID = "";
+            string strLevelID = "";
             SqlCommand cmd = new SqlCommand("SELECT * FROM " + table + " WHERE (" + idname + " = @idval)");
             cmd.Parameters.AddWithValue("@idval", idval);
-            Tools.ExecuteReader_String0(cmd, "levelID", ref stockID);
-            levelID = Convert.ToInt32(stockID);
+            Tools.ExecuteReader_String0(cmd, "levelID", ref strLevelID);
+            levelID = Convert.ToInt32(strLevelID);
         }
         /// <summary>
         /// Sets level ID
@@ -715,7 +713,7 @@ public abstract class Tools
         public enum AccessRightList
         {
             SharedFolders = 15,
-            componentsmodify = 16
+            SharedFoldersModify = 16
         }
 } 
 

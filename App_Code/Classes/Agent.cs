@@ -94,7 +94,7 @@ public abstract class Agent
         try
         {
             // sksvc.exe
-            SkInterop.GetFileVersion(compname, 1, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_SVC_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("sksvc: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
@@ -103,37 +103,37 @@ public abstract class Agent
             fullminor += 46;
 
             // skshlext.dll
-            SkInterop.GetFileVersion(compname, 8, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_SHLEXT_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("skshlext: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
             // skofficeaddin.dll
-            SkInterop.GetFileVersion(compname, 9, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_OFFICEADDIN_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("skofficeaddin: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
             // sk.sys
-            SkInterop.GetFileVersion(compname, 7, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_APP_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("sk: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
             // skfsf.sys
-            SkInterop.GetFileVersion(compname, 2, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_FSF_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("skfsf: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
             // sknf.sys
-            SkInterop.GetFileVersion(compname, 3, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_NF_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("sknf: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
             // skdf.sys
-            SkInterop.GetFileVersion(compname, 5, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_DF_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("skdf: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
             // sksh.sys
-            SkInterop.GetFileVersion(compname, 4, ref major, ref minor, ref build, ref revision);
+            SkInterop.GetFileVersion(compname, SkInterop.SK_SH_ID, ref major, ref minor, ref build, ref revision);
             versionstr += String.Format("sksh: {0}.{1}.{2}.{3}", major, minor, build, revision) + Environment.NewLine;
             fullmajor += major;
             fullminor += revision;
@@ -271,9 +271,9 @@ public abstract class Agent
         try
         {
             // удалить агент
-            int errr;
-            errr = SkInterop.UninstallAgent(compname, ref report);
-            if (0 == errr)
+            int errorCode;
+            errorCode = SkInterop.UninstallAgent(compname, ref report);
+            if (0 == errorCode)
             {
                 report = report + String.Format(Resources.StrResources.UninstallComplete, Environment.NewLine);
                 resultStatus = STATUS_AGENT_DELETED;
@@ -281,7 +281,7 @@ public abstract class Agent
             else
             {
                 report = report + String.Format(Resources.StrResources.UninstallError, Environment.NewLine);
-                report = report + String.Format("Error code - {0}{1}", errr, Environment.NewLine);
+                report = report + String.Format("Error code - {0}{1}", errorCode, Environment.NewLine);
                 resultStatus = STATUS_AGENT_UNINSTALL_ERROR;
             }
         }
@@ -306,9 +306,9 @@ public abstract class Agent
         try
         {
             // обновляем агент
-            int errr;
-            errr = SkInterop.UpdateAgent(compname, ref report);
-            if (0 == errr)
+            int errorCode;
+            errorCode = SkInterop.UpdateAgent(compname, ref report);
+            if (0 == errorCode)
             {
                 report = report + String.Format(Resources.StrResources.UpdateComplete, Environment.NewLine);
                 resultStatus = STATUS_AGENT_UPDATED;
@@ -316,7 +316,7 @@ public abstract class Agent
             else
             {
                 report = report + String.Format(Resources.StrResources.UpdateError, Environment.NewLine);
-                report = report + String.Format("Error code - {0}{1}", errr, Environment.NewLine);
+                report = report + String.Format("Error code - {0}{1}", errorCode, Environment.NewLine);
                 resultStatus = STATUS_ERROR;
             }
         }
