@@ -23,7 +23,7 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
     }
     
     protected void Page_Load(object sender, System.EventArgs e){    
-        System.Web.UI.WebControls.Label L2 = ((System.Web.UI.WebControls.Label)(Master.FindControl("Breadcrumb")));
+        System.Web.UI.WebControls.Label breadcrumb = ((System.Web.UI.WebControls.Label)(Master.FindControl("Breadcrumb")));
         if (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "ru") {
             Session["Language"] = "RU";
         } else {
@@ -31,10 +31,10 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
         }
         if ((Session["AdminID"] != null) && (Session["AccessRightList"] != null)) {
             MultiView1.ActiveViewIndex = 1;
-            L2.Text = string.Format("{0}: {1}", System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Session["AdminName"])), Resources.StrResources.Main);
+            breadcrumb.Text = string.Format("{0}: {1}", System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Session["AdminName"])), Resources.StrResources.Main);
         } else {
             MultiView1.ActiveViewIndex = 0;
-            L2.Text = Resources.StrResources.Main;
+            breadcrumb.Text = Resources.StrResources.Main;
         }
     }
     
@@ -85,8 +85,8 @@ public class _Default : System.Web.UI.Page, System.Web.SessionState.IRequiresSes
     }
     
     protected void ButtonLogout_Click(object sender, System.EventArgs e){
-        System.Web.UI.WebControls.Label L2 = ((System.Web.UI.WebControls.Label)(Master.FindControl("Breadcrumb")));
-        L2.Text = Resources.StrResources.Main;
+        System.Web.UI.WebControls.Label breadcrumb = ((System.Web.UI.WebControls.Label)(Master.FindControl("Breadcrumb")));
+        breadcrumb.Text = Resources.StrResources.Main;
         Session["AdminID"] = Session["AdminName"] = Session["AccessRightList"] = null;
         MultiView1.ActiveViewIndex = 0;
     }

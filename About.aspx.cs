@@ -78,9 +78,9 @@ public partial class About : System.Web.UI.Page
                 LabelSkSh.Text = module[1];
         }
 
-        int unstable1_ver = Convert.ToInt32(LabelSkSvc.Text.Split('.')[0]) + Convert.ToInt32(LabelSkApp.Text.Split('.')[0]) + 5 + Convert.ToInt32(LabelSkShlExt.Text.Split('.')[0]) + Convert.ToInt32(LabelSkOfficeAddin.Text.Split('.')[0]) + Convert.ToInt32(LabelSkFsf.Text.Split('.')[0]) + Convert.ToInt32(LabelSkNf.Text.Split('.')[0]) + Convert.ToInt32(LabelSkDf.Text.Split('.')[0]) + Convert.ToInt32(LabelSkSh.Text.Split('.')[0]);
-        int unstable2_ver = Convert.ToInt32(LabelSkSvc.Text.Split('.')[3]) + Convert.ToInt32(LabelSkApp.Text.Split('.')[3]) + Convert.ToInt32(LabelSkShlExt.Text.Split('.')[3]) + Convert.ToInt32(LabelSkOfficeAddin.Text.Split('.')[3]) + Convert.ToInt32(LabelSkFsf.Text.Split('.')[3]) + Convert.ToInt32(LabelSkNf.Text.Split('.')[3]) + Convert.ToInt32(LabelSkDf.Text.Split('.')[3]) + Convert.ToInt32(LabelSkSh.Text.Split('.')[3]) + 46;
-        LabelAgent.Text = String.Format("{0}.{1}", unstable1_ver, unstable2_ver);
+        int fullmajor = Convert.ToInt32(LabelSkSvc.Text.Split('.')[0]) + Convert.ToInt32(LabelSkApp.Text.Split('.')[0]) + 5 + Convert.ToInt32(LabelSkShlExt.Text.Split('.')[0]) + Convert.ToInt32(LabelSkOfficeAddin.Text.Split('.')[0]) + Convert.ToInt32(LabelSkFsf.Text.Split('.')[0]) + Convert.ToInt32(LabelSkNf.Text.Split('.')[0]) + Convert.ToInt32(LabelSkDf.Text.Split('.')[0]) + Convert.ToInt32(LabelSkSh.Text.Split('.')[0]);
+        int fullminor = Convert.ToInt32(LabelSkSvc.Text.Split('.')[3]) + Convert.ToInt32(LabelSkApp.Text.Split('.')[3]) + Convert.ToInt32(LabelSkShlExt.Text.Split('.')[3]) + Convert.ToInt32(LabelSkOfficeAddin.Text.Split('.')[3]) + Convert.ToInt32(LabelSkFsf.Text.Split('.')[3]) + Convert.ToInt32(LabelSkNf.Text.Split('.')[3]) + Convert.ToInt32(LabelSkDf.Text.Split('.')[3]) + Convert.ToInt32(LabelSkSh.Text.Split('.')[3]) + 46;
+        LabelAgent.Text = String.Format("{0}.{1}", fullmajor, fullminor);
     }
     #endregion
     #region Events Function
