@@ -114,7 +114,7 @@ public partial class Settings_Admins : System.Web.UI.Page
                 string AdminName = GridView_AdminList.SelectedRow.Cells[1].Text;
 
                 string query = "";
-                string randomconst = String.Format("{0:d9}", (DateTime.Now.Ticks / 10) % 1000000000);
+                string logID = String.Format("{0:d9}", (DateTime.Now.Ticks / 10) % 1000000000);
 
                 switch (Session["CurrentCulture"] as string)
                 {
@@ -136,7 +136,7 @@ public partial class Settings_Admins : System.Web.UI.Page
                 }
 
                 SqlCommand myCommand = new SqlCommand(query, objConnectio);
-                myCommand.Parameters.AddWithValue("@LogID", randomconst);
+                myCommand.Parameters.AddWithValue("@LogID", logID);
                 myCommand.Parameters.AddWithValue("@AdminID", Session["SK_AdminID"].ToString());
                 myCommand.Parameters.AddWithValue("@AdminName", AdminName);
 
