@@ -34,8 +34,8 @@ namespace ASP
 
                     HttpContext context = HttpContext.Current;
                     
-                    string filpath = context.Server.MapPath("~/bin/");
-                    setUpdateList(filpath, lib);
+                    string folderPath = context.Server.MapPath("~/bin/");
+                    setUpdateList(folderPath, lib);
                         
                     setLicenceLabel(lib);
                       
@@ -106,9 +106,9 @@ namespace ASP
             }
         }
 
-        void setUpdateList(string filpath, SD_Lib lib)
+        void setUpdateList(string folderPath, SD_Lib lib)
         {
-            FileInfo fileinfo_nl = new FileInfo(filpath + "a_common_levellist.txt");
+            FileInfo fileinfo_nl = new FileInfo(folderPath + "a_common_levellist.txt");
             
 
             if (File.Exists(fileinfo_nl.FullName))
