@@ -44,7 +44,7 @@ public class Resource_SharedFolders : System.Web.UI.Page
         }
 
         Label label = (Label)Master.FindControl("Breadcrumb");
-        label.Text = string.Format(Resources.StrResources.BreadcrumbResourceSharedFolderList, (string)Session["AdminName"]);
+        label.Text = string.Format(Resources.StrResources.BreadcrumbResourceSharedFolderList, Session["AdminName"]);
 
         if (Tools.CheckAccessRight((int)Tools.AccessRightList.SharedFolders, (ArrayList)Session["AccessRightList"])) MultiView1.ActiveViewIndex = 0; else MultiView1.ActiveViewIndex = 1;
 
@@ -89,12 +89,12 @@ public class Resource_SharedFolders : System.Web.UI.Page
 
     protected void Update_DropDownList_InfoShare()
     {
-        string sqlselect = "";
-        if (DropDownList_Computers1.SelectedItem != null) sqlselect = DropDownList_Computers1.SelectedItem.Text;
-        else if (DropDownList_Computers1.Items.Count > 0) sqlselect = DropDownList_Computers1.Items[0].Text;
+        string compName = "";
+        if (DropDownList_Computers1.SelectedItem != null) compName = DropDownList_Computers1.SelectedItem.Text;
+        else if (DropDownList_Computers1.Items.Count > 0) compName = DropDownList_Computers1.Items[0].Text;
         else return;
 
-        ManagementClass mc = new ManagementClass(@"\\" + sqlselect + @"\root\cimv2:Win32_Share");
+        ManagementClass mc = new ManagementClass(@"\\" + compName + @"\root\cimv2:Win32_Share");
 
         string selectedShare = DropDownList_InfoShare.SelectedValue;
         DropDownList_InfoShare.Items.Clear();
@@ -178,21 +178,21 @@ public class Resource_SharedFolders : System.Web.UI.Page
         System.Data.SqlClient.SqlConnection conn = null;
         System.Data.SqlClient.SqlTransaction trans = null;
 
-        System.Data.SqlClient.SqlCommand sqlCommand1 = new System.Data.SqlClient.SqlCommand();
-        System.Data.SqlClient.SqlCommand sqlCommand2 = new System.Data.SqlClient.SqlCommand();
+        System.Data.SqlClient.SqlCommand sqlCommand_DeleteInfoShare = new System.Data.SqlClient.SqlCommand();
+        System.Data.SqlClient.SqlCommand sqlCommand_DeleteCompInfoShares = new System.Data.SqlClient.SqlCommand();
 
-        sqlCommand1.CommandText = "DELETE FROM SK_InfoShareList " +
+        sqlCommand_DeleteInfoShare.CommandText = "DELETE FROM SK_InfoShareList " +
                                   "WHERE InfoShareID = @resID";
-        sqlCommand1.Parameters.AddWithValue("@resID", resid);
+        sqlCommand_DeleteInfoShare.Parameters.AddWithValue("@resID", resid);
 
-        sqlCommand2.CommandText = "DELETE FROM SK_CompsAndInfoShares " +
+        sqlCommand_DeleteCompInfoShares.CommandText = "DELETE FROM SK_CompsAndInfoShares " +
                                   "WHERE InfoShareID = @resID";
-        sqlCommand2.Parameters.AddWithValue("@resID", resid);
+        sqlCommand_DeleteCompInfoShares.Parameters.AddWithValue("@resID", resid);
 
         try
         {
-            Tools.ExecuteNonQuery(sqlCommand1, ref conn, ref trans);
-            Tools.ExecuteNonQuery(sqlCommand2, ref conn, ref trans);
+            Tools.ExecuteNonQuery(sqlCommand_DeleteInfoShare, ref conn, ref trans);
+            Tools.ExecuteNonQuery(sqlCommand_DeleteCompInfoShares, ref conn, ref trans);
             trans.Commit();
             gv.DataBind();
         }
@@ -228,39 +228,39 @@ public class Resource_SharedFolders : System.Web.UI.Page
         string id = "";
         Button btn = (Button)sender;
 
-        System.Data.SqlClient.SqlCommand sqlCommand = new System.Data.SqlClient.SqlCommand();
-        System.Data.SqlClient.SqlCommand sqlCommand2 = new System.Data.SqlClient.SqlCommand();
+        System.Data.SqlClient.SqlCommand sqlCommand_CreateInfoShare = new System.Data.SqlClient.SqlCommand();
+        System.Data.SqlClient.SqlCommand sqlCommand_CreateCompInfoShare = new System.Data.SqlClient.SqlCommand();
         string share = DropDownList_InfoShare.SelectedItem.Text + TextBox_InfoShare.Text;
 
         Tools.GetCompIdByName(DropDownList_Computers1.SelectedItem.Text, ref id);
 
         if (FindShareResource(id, share)) return;
 
-        sqlCommand.CommandText = "INSERT INTO SK_InfoShareList " +
+        sqlCommand_CreateInfoShare.CommandText = "INSERT INTO SK_InfoShareList " +
                                  "(InfoShareName, InfoShareLevelID, InfoShareDescription) VALUES" +
                                  "(@share, @level, @descr)\n " +
                                  "SELECT SCOPE_IDENTITY()";
 
-        sqlCommand.Parameters.AddWithValue("@share", share);
-        sqlCommand.Parameters.AddWithValue("@level", Convert.ToInt32(DropDownList_InfoShareLevelList.SelectedValue));
-        sqlCommand.Parameters.AddWithValue("@descr", TextBox_InfoShareDescription.Text);
+        sqlCommand_CreateInfoShare.Parameters.AddWithValue("@share", share);
+        sqlCommand_CreateInfoShare.Parameters.AddWithValue("@level", Convert.ToInt32(DropDownList_InfoShareLevelList.SelectedValue));
+        sqlCommand_CreateInfoShare.Parameters.AddWithValue("@descr", TextBox_InfoShareDescription.Text);
 
         System.Data.SqlClient.SqlConnection conn = null;
         System.Data.SqlClient.SqlTransaction trans = null;
 
         try {
-            int identity = Tools.ExecuteScalar(sqlCommand, ref conn, ref trans);
+            int identity = Tools.ExecuteScalar(sqlCommand_CreateInfoShare, ref conn, ref trans);
             
             if (identity == 0) throw new Exception("InfoShareID == 0");
 
-            sqlCommand2.CommandText = "INSERT INTO SK_CompsAndInfoShares " +
+            sqlCommand_CreateCompInfoShare.CommandText = "INSERT INTO SK_CompsAndInfoShares " +
                                       "(InfoShareID, CompID) VALUES" +
                                       "(@shareID, @compID)";
 
-            sqlCommand2.Parameters.AddWithValue("@shareID", identity);
-            sqlCommand2.Parameters.AddWithValue("@compID", id);
+            sqlCommand_CreateCompInfoShare.Parameters.AddWithValue("@shareID", identity);
+            sqlCommand_CreateCompInfoShare.Parameters.AddWithValue("@compID", id);
 
-            Tools.ExecuteNonQuery(sqlCommand2, ref conn, ref trans);
+            Tools.ExecuteNonQuery(sqlCommand_CreateCompInfoShare, ref conn, ref trans);
 
             trans.Commit();
             trans = null;

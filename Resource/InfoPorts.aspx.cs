@@ -129,7 +129,7 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
         sqlCommand_DeleteComp_InfoPorts.CommandText = "DELETE FROM SK_CompsAndInfoPorts WHERE InfoPortID = @resID";
         sqlCommand_DeleteComp_InfoPorts.Parameters.AddWithValue("@resID", InfoPortID);
 
-        SqlConnection objConnectionPtr = null;
+        SqlConnection objConnection = null;
         SqlTransaction objTrans = null;
         try
         {
@@ -137,8 +137,8 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
             // удаление компа и сетевого порта должно быть в одной транзакции
             // иначе, если произойдет ошибка, при выполнении 2ого запроса,
             // то первый уже выполнится (удаление будет неполным)
-            Tools.ExecuteNonQuery(sqlCommand_DeleteInfoPort, ref objConnectionPtr, ref objTrans);
-            Tools.ExecuteNonQuery(sqlCommand_DeleteComp_InfoPorts, ref objConnectionPtr, ref objTrans);
+            Tools.ExecuteNonQuery(sqlCommand_DeleteInfoPort, ref objConnection, ref objTrans);
+            Tools.ExecuteNonQuery(sqlCommand_DeleteComp_InfoPorts, ref objConnection, ref objTrans);
             objTrans.Commit(); //фиксируем транзакцию
             GridViewInfoPort.DataBind();
         }
@@ -150,8 +150,8 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
         }
         finally
         {
-            if (objConnectionPtr != null)
-                objConnectionPtr.Close();
+            if (objConnection != null)
+                objConnection.Close();
         }
     }
 
@@ -177,8 +177,8 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
         String CompID = "";
         
         Button NewPortButton = (Button)sender;
-        SqlCommand sqlCommand_CreateSvcPort = new SqlCommand();
-        SqlCommand sqlCommand_CreateCompSvcPort = new SqlCommand();
+        SqlCommand sqlCommand_CreateInfoPort = new SqlCommand();
+        SqlCommand sqlCommand_CreateCompInfoPort = new SqlCommand();
         Tools.GetCompIdByName(DropDownList_Computers2.SelectedItem.Text, ref CompID);
 
         if (FindPortResource(CompID, TextBox_InfoPort.Text))
@@ -187,31 +187,31 @@ public partial class Resource_InfoPorts : System.Web.UI.Page
         }
         
         //создаем новый порт
-        sqlCommand_CreateSvcPort.CommandText = "INSERT INTO SK_InfoPortList " +
+        sqlCommand_CreateInfoPort.CommandText = "INSERT INTO SK_InfoPortList " +
             "(InfoPortNumber, InfoPortLevelID, InfoPortDescription) " +
             "VALUES(@port, @level, @descr)\n SELECT SCOPE_IDENTITY()";
 
-        sqlCommand_CreateSvcPort.Parameters.AddWithValue("@port", TextBox_InfoPort.Text);
-        sqlCommand_CreateSvcPort.Parameters.AddWithValue("@level", Convert.ToInt32(DropDownList_InfoPortLevelList.SelectedValue));
-        sqlCommand_CreateSvcPort.Parameters.AddWithValue("@descr", TextBox_InfoPortDescription.Text);
+        sqlCommand_CreateInfoPort.Parameters.AddWithValue("@port", TextBox_InfoPort.Text);
+        sqlCommand_CreateInfoPort.Parameters.AddWithValue("@level", Convert.ToInt32(DropDownList_InfoPortLevelList.SelectedValue));
+        sqlCommand_CreateInfoPort.Parameters.AddWithValue("@descr", TextBox_InfoPortDescription.Text);
 
         SqlConnection objConnection = null;
         SqlTransaction objTrans = null;
         try
         {
             //создаем порт и получаем ID созданного ресурса
-            int PortID = Tools.ExecuteScalar(sqlCommand_CreateSvcPort, ref objConnection, ref objTrans);
+            int PortID = Tools.ExecuteScalar(sqlCommand_CreateInfoPort, ref objConnection, ref objTrans);
             if (PortID == 0)
                 throw new Exception("InfoShareID == 0");
 
              //создаем связь компьютер - порт как зависимую сущность в табл. SK_CompsAndInfoPorts
             //в ней указываем ID создания ресурса и ID компьютера
-            sqlCommand_CreateCompSvcPort.CommandText = "INSERT INTO SK_CompsAndInfoPorts " +
+            sqlCommand_CreateCompInfoPort.CommandText = "INSERT INTO SK_CompsAndInfoPorts " +
                 "(InfoPortID, CompID) " +
                 "VALUES(@portID, @compID)";
-            sqlCommand_CreateCompSvcPort.Parameters.AddWithValue("@portID", PortID);
-            sqlCommand_CreateCompSvcPort.Parameters.AddWithValue("@compID", CompID);
-            Tools.ExecuteNonQuery(sqlCommand_CreateCompSvcPort, ref objConnection, ref objTrans);
+            sqlCommand_CreateCompInfoPort.Parameters.AddWithValue("@portID", PortID);
+            sqlCommand_CreateCompInfoPort.Parameters.AddWithValue("@compID", CompID);
+            Tools.ExecuteNonQuery(sqlCommand_CreateCompInfoPort, ref objConnection, ref objTrans);
             objTrans.Commit(); //фиксируем транзакцию
             objTrans = null;
 
