@@ -1,4 +1,4 @@
-// The controls that the compiled page ASP.users_default_aspx (Default.aspx.designer.cs) assigns.
+// The controls that the compiled page ASP.users_default_aspx (users_default_aspx.cs) assigns.
 public partial class Users_Default : System.Web.SessionState.IRequiresSessionState
 {
     protected global::System.Web.UI.WebControls.MultiView MultiView1;

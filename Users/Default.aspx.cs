@@ -20,7 +20,7 @@ public partial class Users_Default : System.Web.UI.Page
 
     protected HttpApplication ApplicationInstance
     {
-        get { return (HttpApplication)this.Context.ApplicationInstance; }
+        get { return this.Context.ApplicationInstance; }
     }
 
     protected override void OnInit(EventArgs e)
