@@ -341,43 +341,43 @@ public class Logs_Default : System.Web.UI.Page
             while (sqlreader.Read())
             {
                 Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-                string s1, s2;
-                s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-                s2 = System.Convert.ToString(sqlreader["ResName"]);
+                string eventMessage, resName;
+                eventMessage = System.Convert.ToString(sqlreader["EventMessage"]);
+                resName = System.Convert.ToString(sqlreader["ResName"]);
                 string fslName = System.Convert.ToString(sqlreader["Fsl"]);
                 string localtime = System.Convert.ToString(sqlreader["Time"]);
-                string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
-                sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
-                sTemp += sqlreader["ProcName"] + Environment.NewLine;
+                string logEntry = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+                logEntry += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+                logEntry += sqlreader["ProcName"] + Environment.NewLine;
 
                 switch (eventId)
                 {
-                    case 1001:
-                    case 1002:
-                    case 1003:
-                    case 1006:
-                    case 1007:
-                    case 1008:
-                    case 1009:
-                    case 1010:
-                    case 1011:
-                    case 1012:
-                    case 1013:
-                    case 1014:
-                    case 1015:
-                    case 1016:
-                    case 1017:
-                    case 1018:
-                        sTemp += String.Format(s1, s2, fslName) + Environment.NewLine;
+                    case EventList.FSF_MSG_RENAME_DENIED_FSL_LESS_SAL:
+                    case EventList.FSF_MSG_OPEN_DENIED_UAL_LESS_FSL:
+                    case EventList.FSF_MSG_OPEN_DENIED_CSL_LESS_FSL:
+                    case EventList.FSF_MSG_FILE_ACCESS_ISAL_REQUEST:
+                    case EventList.FSF_MSG_IFSL_REQUEST:
+                    case EventList.FSF_MSG_OPEN_DENIED_FROM_REMOTE_PC_1:
+                    case EventList.FSF_MSG_OPEN_DENIED_FROM_REMOTE_PC_2:
+                    case EventList.FSF_MSG_WRITE_DENIED_TO_REMOTE_PC:
+                    case EventList.FSF_MSG_WRITE_DENIED_TO_REMOVABLE_MEDIA:
+                    case EventList.FSF_MSG_WRITE_DATA_TO_REMOTE_PC:
+                    case EventList.FSF_MSG_WRITE_DATA_TO_REMOVABLE_MEDIA:
+                    case EventList.FSF_MSG_OPEN_DENIED_UAL_LESS_ISL:
+                    case EventList.FSF_MSG_OPEN_DENIED_CSL_LESS_ISL:
+                    case EventList.FSF_MSG_SHARE_ACCESS_ISAL_REQUEST:
+                    case EventList.FSF_MSG_DECRESE_FSL:
+                    case EventList.FSF_MSG_WRITE_DENIED_CSLW_LESS_SAL:
+                        logEntry += String.Format(eventMessage, resName, fslName) + Environment.NewLine;
                         break;
 
                     case 1004:
                     case 1005:
                     default:
-                        sTemp += "Error !!! Message not found !!!";
+                        logEntry += "Error !!! Message not found !!!";
                         break;
                 }
-                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+                AddKvpToSortedList(localtime, logEntry, ref timecount, ref slist);
             }
         }
         finally
@@ -413,24 +413,24 @@ public class Logs_Default : System.Web.UI.Page
             while (sqlreader.Read())
             {
                 Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+                string eventMessage = System.Convert.ToString(sqlreader["EventMessage"]);
                 string localtime = System.Convert.ToString(sqlreader["Time"]);
                 string procName = System.Convert.ToString(sqlreader["ProcName"]);
-                string sTemp = String.Format(Resources.StrResources.ComputerName, sqlreader["CompName"], Environment.NewLine);
+                string logEntry = String.Format(Resources.StrResources.ComputerName, sqlreader["CompName"], Environment.NewLine);
 
                 switch (eventId)
                 {
-                    case 3006:
-                    case 3007:
-                    case 3008:
-                        sTemp += String.Format(s1, procName) + Environment.NewLine;
+                    case EventList.SH_MSG_READ_CLIPBOARD_INC_PAL:
+                    case EventList.SH_MSG_WRITE_CLIPBOARD_INC_AL:
+                    case EventList.SH_MSG_GET_SCREENSHOT:
+                        logEntry += String.Format(eventMessage, procName) + Environment.NewLine;
                         break;
 
                     default:
-                        sTemp += "Error !!! Message not found !!!";
+                        logEntry += "Error !!! Message not found !!!";
                         break;
                 }
-                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+                AddKvpToSortedList(localtime, logEntry, ref timecount, ref slist);
             }
         }
         finally
@@ -469,32 +469,32 @@ public class Logs_Default : System.Web.UI.Page
             while (sqlreader.Read())
             {
                 Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-                string s2 = System.Convert.ToString(sqlreader["DstAddr"]);
-                string s3 = System.Convert.ToString(sqlreader["DstPort"]);
+                string eventMessage = System.Convert.ToString(sqlreader["EventMessage"]);
+                string dstAddr = System.Convert.ToString(sqlreader["DstAddr"]);
+                string dstPort = System.Convert.ToString(sqlreader["DstPort"]);
                 string toLevelName = System.Convert.ToString(sqlreader["ToLevel"]);
                 string localtime = System.Convert.ToString(sqlreader["Time"]);
-                string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
-                sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
-                sTemp += sqlreader["ProcName"] + Environment.NewLine;
+                string logEntry = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+                logEntry += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+                logEntry += sqlreader["ProcName"] + Environment.NewLine;
 
                 switch (eventId)
                 {
-                    case 2001:
-                    case 2004:
-                    case 2005:
-                        sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
+                    case EventList.NF_MSG_INC_SAL:
+                    case EventList.NF_MSG_ACCESS_DENIED_CSL_LESS_RCISL:
+                    case EventList.NF_MSG_ACCESS_DENIED_UAL_LESS_RCISL:
+                        logEntry += String.Format(eventMessage, dstAddr, dstPort, toLevelName) + Environment.NewLine;
                         break;
 
-                    case 2003:
-                        sTemp += String.Format(s1, s2, s3, toLevelName) + Environment.NewLine;
+                    case EventList.NF_MSG_ACCESS_DENIED_SAL_MORE_NALRCSL:
+                        logEntry += String.Format(eventMessage, dstAddr, dstPort, toLevelName) + Environment.NewLine;
                         break;
 
                     default:
-                        sTemp += "Error !!! Message not found !!!";
+                        logEntry += "Error !!! Message not found !!!";
                         break;
                 }
-                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+                AddKvpToSortedList(localtime, logEntry, ref timecount, ref slist);
             }
         }
         finally
@@ -534,29 +534,29 @@ public class Logs_Default : System.Web.UI.Page
             while (sqlreader.Read())
             {
                 Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
-                string s2 = System.Convert.ToString(sqlreader["DocName"]);
+                string eventMessage = System.Convert.ToString(sqlreader["EventMessage"]);
+                string docName = System.Convert.ToString(sqlreader["DocName"]);
                 string levelName = System.Convert.ToString(sqlreader["Level"]);
                 string localtime = System.Convert.ToString(sqlreader["Time"]);
-                string sTemp = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
-                sTemp += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
-                sTemp += sqlreader["ProcName"] + Environment.NewLine;
+                string logEntry = String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
+                logEntry += String.Format(Resources.StrResources.UserName, sqlreader["UserName"], Environment.NewLine);
+                logEntry += sqlreader["ProcName"] + Environment.NewLine;
 
                 switch (eventId)
                 {
-                    case 5001:
-                        sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
+                    case EventList.PRN_MSG_DOCUMENT_PRINTED:
+                        logEntry += String.Format(eventMessage, docName, levelName) + Environment.NewLine;
                         break;
 
-                    case 5002:
-                        sTemp += String.Format(s1, s2, levelName) + Environment.NewLine;
+                    case EventList.PRN_MSG_JOB_DELETED:
+                        logEntry += String.Format(eventMessage, docName, levelName) + Environment.NewLine;
                         break;
 
                     default:
-                        sTemp += "Error !!! Message not found !!!";
+                        logEntry += "Error !!! Message not found !!!";
                         break;
                 }
-                AddKvpToSortedList(localtime, sTemp, ref timecount, ref slist);
+                AddKvpToSortedList(localtime, logEntry, ref timecount, ref slist);
             }
         }
         finally
@@ -597,7 +597,7 @@ public class Logs_Default : System.Web.UI.Page
             while (sqlreader.Read())
             {
                 Int32 eventId = System.Convert.ToInt32(sqlreader["EventID"]);
-                string s1 = System.Convert.ToString(sqlreader["EventMessage"]);
+                string eventMessage = System.Convert.ToString(sqlreader["EventMessage"]);
                 string levelName = System.Convert.ToString(sqlreader["Level"]);
                 string text = sqlreader["Time"] + Environment.NewLine;
                 text += String.Format(Resources.StrResources.ComputerNameAndAgentMode, sqlreader["CompName"], sqlreader["AgentMode"], Environment.NewLine);
@@ -606,8 +606,8 @@ public class Logs_Default : System.Web.UI.Page
 
                 switch (eventId)
                 {
-                    case 4001:
-                        text += String.Format(s1, levelName) + Environment.NewLine;
+                    case EventList.DF_MSG_WRITE_DENIED_TO_CDDVD:
+                        text += String.Format(eventMessage, levelName) + Environment.NewLine;
                         break;
 
                     default:
