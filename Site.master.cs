@@ -1,8 +1,11 @@
 using System;
 using System.Globalization;
+using System.Web;
+using System.Web.Security;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
 
 /// This is for formatting this web page to be a "Master Page" for the rest of the pages in this project!
 
@@ -41,6 +44,11 @@ public partial class Site : MasterPage
     public Site()
     {
         ContentPlaceHolders.Add("maincontent");
+    }
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+
     }
 
     protected override void FrameworkInitialize()

@@ -6,7 +6,7 @@ using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 
-public class SIte1 : System.Web.UI.MasterPage
+public class Site1 : System.Web.UI.MasterPage
 {
     protected ContentPlaceHolder ContentPlaceHolder1;
     protected HtmlForm form1;
